@@ -1,0 +1,32 @@
+using PrileRex.Authentication.AuthProviderDetails.Interfaces;
+using PrileRex.Authentication.AuthProviderDetails.Enumerations;
+
+namespace PrileRex.Authentication.AuthProviderDetails.OAuthServerSide.Okta
+{
+    /// <summary>
+    /// The outcome of using a service app. It carries the signed JWT and the access token obtained
+    /// with it.
+    /// </summary>
+    public class OktaServiceAppUsageResult : IServiceAppResult
+    {
+        public bool Result { get; }
+        public ServiceAppErrorType ErrorType { get; }
+        public string Description { get; }
+        public AuthProviderType AuthProviderType { get; }
+
+        public string SignedJWT { get; }
+        public string ServiceAppAccessToken { get; }
+     
+        public OktaServiceAppUsageResult(bool result, ServiceAppErrorType errorType, string description, AuthProviderType authProviderType ,
+            string signedJWT, string serviceAppAccessToken)
+        {
+            Result = result;
+            ErrorType = errorType;
+            Description = description;
+            AuthProviderType = authProviderType;
+
+            SignedJWT = signedJWT;
+            ServiceAppAccessToken = serviceAppAccessToken;
+        }
+    }
+}
