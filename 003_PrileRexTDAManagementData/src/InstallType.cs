@@ -1,5 +1,3 @@
-using PrileRex.Utils;
-
 namespace PrileRex.TDA.Management.Data
 {
     /// <summary>

@@ -1,4 +1,6 @@
 using PrileRex.TDA.Management.Data;
+using System;
+using PrileRex.Core.Utils;
 using System.Text.Json;
 using System.Security.Cryptography;
 

@@ -1,7 +1,7 @@
-using ComponentModel = System.ComponentModel;
-
 namespace PrileRex.TDA.Configuration
 {
+    using ComponentModel = System.ComponentModel;
+
     /// <summary>
     /// Each value starts as NotSet. The Description attributes hold the display text for each
     /// setting, separate from the property names.

@@ -1,5 +1,5 @@
 using System.Text.Json.Serialization;
-using PrileRex.Authentication.AuthProviderDetails.Enumerations;
+using static PrileRex.Authentication.AuthProviderDetails.Enumerations;
 using PrileRex.Authentication.AuthProviderDetails.Interfaces;
 
 namespace PrileRex.Authentication.AuthProviderDetails.OAuthClientSide

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PrileRex.TDA.ComponentModel;
-using PrileRex.TDA.Configuration.Imports.TDA;
 
 namespace PrileRex.TDA.Configuration.ProcessSecurity
 {
@@ -229,6 +228,13 @@ namespace PrileRex.TDA.Configuration.ProcessSecurity
             get;
             set;
         }
+
+        /// <summary>
+        /// Gets or sets the type of volume and the path on it that the AVP Policy applies to.
+        /// </summary>
+        public VolumeType VolumeType { get; set; }
+
+        public string VolumePath { get; set; }
 
         // Internal only. 
         public Guid Id { get; set; }

@@ -6,7 +6,7 @@ using System.Text.Json.Serialization;
 
 using PrileRex.Authentication.Common;
 
-using PrileRex.Authentication.AuthProviderDetails.Enumerations;
+using static PrileRex.Authentication.AuthProviderDetails.Enumerations;
 using PrileRex.Authentication.AuthProviderDetails.OAuthClientSide;
 using PrileRex.Authentication.AuthProviderDetails.Interfaces;
 using PrileRex.Authentication.AuthProviderDetails.Models.Okta;

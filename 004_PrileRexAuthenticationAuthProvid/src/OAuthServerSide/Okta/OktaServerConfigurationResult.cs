@@ -1,6 +1,6 @@
 using System;
 
-using PrileRex.Authentication.AuthProviderDetails.Enumerations;
+using static PrileRex.Authentication.AuthProviderDetails.Enumerations;
 using PrileRex.Authentication.AuthProviderDetails.Interfaces;
 
 namespace PrileRex.Authentication.AuthProviderDetails.OAuthServerSide.Okta

@@ -11,7 +11,7 @@ namespace PrileRex.TDA.Configuration.UI.SecureBrowser
     /// Settings for the restricted browser; most Disable flags default to true, so a new instance
     /// starts locked down and features must be switched on.
     /// </summary>
-    public sealed class SecureBrowserConfiguration
+    public sealed partial class SecureBrowserConfiguration
     {
         public bool Enabled { get; set; } = true;
 

@@ -14,7 +14,7 @@ namespace PrileRex.TDA.Configuration.UI.SecureBrowser
     /// <summary>
     /// The toolbar configuration starts as a fresh instance, never null, on a new object.
     /// </summary>
-    public class SecureBrowserConfiguration
+    public partial class SecureBrowserConfiguration
     {
         public BrowserToolbarConfiguration Toolbar { get; set; } = new BrowserToolbarConfiguration();
     }

@@ -63,7 +63,7 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
         /// </summary>
         public IEnumerable<DataRepositoryElement> GetElements(Predicate<DataRepositoryElement> predicate)
             =>
-                this.Repository.CustomApplications.Where(item => predicate.Invoke(item))
+                this.Repository.CustomApplications.Where(item => predicate.Invoke(item)).Cast<DataRepositoryElement>()
                     .Concat(this.Repository.RemoteApplications.Where(item => predicate(item)))
                     .Concat(this.Repository.NetworkDrives.Where(item => predicate(item)))
                     .Concat(this.Repository.WebSites.Where(item => predicate(item)))

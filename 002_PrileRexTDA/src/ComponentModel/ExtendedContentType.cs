@@ -1,0 +1,9 @@
+namespace PrileRex.TDA.ComponentModel
+{
+
+  public enum ExtendedContentType
+  {
+    None = 0
+  }
+
+}

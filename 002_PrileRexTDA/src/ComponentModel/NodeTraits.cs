@@ -1,0 +1,8 @@
+namespace PrileRex.TDA.ComponentModel
+{
+
+  public enum NodeTraits
+  {
+  }
+
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PrileRex.TDA.ComponentModel
+{
+
+  [Flags]
+  public enum UIAutomationFlags
+  {
+  }
+
+}

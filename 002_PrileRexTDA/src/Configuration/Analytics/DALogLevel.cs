@@ -1,0 +1,7 @@
+namespace PrileRex.TDA.Configuration.Analytics
+{
+    public enum DALogLevel
+    {
+        Warning
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrileRex.TDA.Configuration.Analytics
+{
+    public class PingSvc
+    {
+    }
+}

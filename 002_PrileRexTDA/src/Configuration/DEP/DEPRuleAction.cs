@@ -1,0 +1,6 @@
+namespace PrileRex.TDA.Configuration.DEP
+{
+    public enum DEPRuleAction
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrileRex.TDA.Configuration.MDM
+{
+    public enum WindowsFirewallDirection
+    {
+    }
+}

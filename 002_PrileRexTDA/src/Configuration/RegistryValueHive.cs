@@ -1,0 +1,7 @@
+namespace PrileRex.TDA.Configuration
+{
+    public enum RegistryValueHive
+    {
+        LocalMachine
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrileRex.TDA.Configuration
+{
+    public enum ScriptType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrileRex.TDA.Configuration.UI.SecureBrowser
+{
+    public class BrowserToolbarConfiguration
+    {
+    }
+}
