@@ -1,6 +1,6 @@
 // Stand-in for DevExpress' DevExpress.XtraBars, DevExpress.XtraBars.Ribbon and DevExpress.XtraBars.Ribbon.ViewInfo
 // namespaces on plain Windows Forms: bar items and their links, and a ribbon that docks at the top of its form and shows
-// the item links of its selected page's groups as tool strip buttons (caption, image, Enabled, Visibility, ItemClick).
+// the item links of its selected page's groups as flat buttons (caption, image, Enabled, Visibility, ItemClick).
 namespace DevExpress.XtraBars
 {
     using System;
@@ -186,13 +186,14 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonCustomizationPopupMenu CustomizationMenu { get; }
     }
 
-    /// <summary>The ribbon: a strip of page headers (unless hidden) over a strip with the item links of the selected
-    /// page's groups as buttons. Items with Visibility Never are not shown, disabled items are greyed, a click raises
-    /// the item's ItemClick. It docks at the top and rebuilds itself when an item changes.</summary>
+    /// <summary>The ribbon: a row of page headers (unless hidden) over a row with the item links of the selected page's
+    /// groups as flat buttons (large items show their large image above the caption). Items with Visibility Never are not
+    /// shown, disabled items are greyed, a click raises the item's ItemClick. It docks at the top and rebuilds itself
+    /// when an item changes.</summary>
     public class RibbonControl : Control, ISupportInitialize, IDXMenuManager
     {
-        private readonly ToolStrip headerStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-        private readonly ToolStrip itemStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new System.Drawing.Size(32, 32) };
+        private readonly FlowLayoutPanel headerRow = NewRow();
+        private readonly FlowLayoutPanel itemRow = NewRow();
         private readonly HashSet<BarItem> watched = new HashSet<BarItem>();
         private int initCount;
         private RibbonPage selectedPage;
@@ -200,10 +201,10 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Dock = DockStyle.Top;
-            Controls.Add(itemStrip);
-            Controls.Add(headerStrip);
-            itemStrip.MouseUp += (s, e) => OnStripMouseUp(itemStrip, e);
-            headerStrip.MouseUp += (s, e) => OnStripMouseUp(headerStrip, e);
+            Controls.Add(itemRow);
+            Controls.Add(headerRow);
+            itemRow.MouseUp += (s, e) => OnRowMouseUp(RibbonHitTest.PageGroup, e);
+            headerRow.MouseUp += (s, e) => OnRowMouseUp(RibbonHitTest.PageHeader, e);
         }
 
         public List<BarItem> Items { get; } = new List<BarItem>();
@@ -245,6 +246,19 @@ namespace DevExpress.XtraBars.Ribbon
             Rebuild();
         }
 
+        private static FlowLayoutPanel NewRow() => new FlowLayoutPanel { Dock = DockStyle.Top, WrapContents = false, Padding = new Padding(2) };
+
+        private static Button NewButton(string text, System.Drawing.Image image, bool large) => new Button
+        {
+            Text = text ?? string.Empty,
+            Image = image,
+            TextImageRelation = image == null ? TextImageRelation.Overlay : large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText,
+            FlatStyle = FlatStyle.Flat,
+            AutoSize = true,
+            AutoSizeMode = AutoSizeMode.GrowAndShrink,
+            Margin = new Padding(1),
+        };
+
         private void OnItemChanged(object sender, EventArgs e)
         {
             if (InvokeRequired) BeginInvoke(new Action(Rebuild));
@@ -256,57 +270,51 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initCount > 0) return;
             var page = SelectedPage;
-            headerStrip.Items.Clear();
+            headerRow.Controls.Clear();
             foreach (var p in Pages)
             {
-                var header = new ToolStripButton(p.Text) { Checked = p == page, Tag = p };
-                header.Click += (s, e) => SelectedPage = (RibbonPage)((ToolStripItem)s).Tag;
-                headerStrip.Items.Add(header);
+                var header = NewButton(p.Text, null, false);
+                header.FlatAppearance.BorderSize = p == page ? 1 : 0;
+                header.Click += (s, e) => SelectedPage = p;
+                headerRow.Controls.Add(header);
             }
-            var visiblePages = Pages.Count;
-            headerStrip.Visible = showPageHeadersMode == ShowPageHeadersMode.Show
-                || (showPageHeadersMode == ShowPageHeadersMode.Default && visiblePages > 0)
-                || (showPageHeadersMode == ShowPageHeadersMode.ShowOnMultiplePages && visiblePages > 1);
+            headerRow.Visible = showPageHeadersMode == ShowPageHeadersMode.Show
+                || (showPageHeadersMode == ShowPageHeadersMode.Default && Pages.Count > 0)
+                || (showPageHeadersMode == ShowPageHeadersMode.ShowOnMultiplePages && Pages.Count > 1);
 
-            itemStrip.Items.Clear();
+            itemRow.Controls.Clear();
             foreach (var group in page?.Groups ?? Enumerable.Empty<RibbonPageGroup>())
             {
-                if (itemStrip.Items.Count > 0) itemStrip.Items.Add(new ToolStripSeparator());
+                var first = true;
                 foreach (var link in group.ItemLinks)
                 {
                     var item = link.Item;
                     if (watched.Add(item)) item.Changed += OnItemChanged;
-                    itemStrip.Items.Add(CreateButton(link));
+                    if (!link.Visible || item.Visibility == BarItemVisibility.Never || item.Visibility == BarItemVisibility.OnlyInCustomizing) continue;
+                    var large = item is BarLargeButtonItem;
+                    var button = NewButton(item.Caption, large ? item.ImageOptions.LargeImage ?? item.ImageOptions.Image : item.ImageOptions.Image, large);
+                    button.FlatAppearance.BorderSize = 0;
+                    button.Enabled = item.Enabled;
+                    if (first && itemRow.Controls.Count > 0) button.Margin = new Padding(12, 1, 1, 1);
+                    first = false;
+                    button.Click += (s, e) => item.PerformClick(link);
+                    button.MouseUp += (s, e) => OnRowMouseUp(RibbonHitTest.Item, e);
+                    itemRow.Controls.Add(button);
                 }
             }
-            Height = (headerStrip.Visible ? headerStrip.PreferredSize.Height : 0) + itemStrip.PreferredSize.Height;
+            headerRow.Height = RowHeight(headerRow);
+            itemRow.Height = RowHeight(itemRow);
+            foreach (Control button in itemRow.Controls) button.MinimumSize = new System.Drawing.Size(0, itemRow.Height - itemRow.Padding.Vertical - button.Margin.Vertical);
+            Height = (headerRow.Visible ? headerRow.Height : 0) + itemRow.Height;
         }
 
-        private static ToolStripButton CreateButton(BarItemLink link)
-        {
-            var item = link.Item;
-            var large = item is BarLargeButtonItem;
-            var button = new ToolStripButton(item.Caption)
-            {
-                Image = large ? item.ImageOptions.LargeImage ?? item.ImageOptions.Image : item.ImageOptions.Image ?? item.ImageOptions.LargeImage,
-                ImageScaling = large ? ToolStripItemImageScaling.None : ToolStripItemImageScaling.SizeToFit,
-                TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText,
-                DisplayStyle = ToolStripItemDisplayStyle.ImageAndText,
-                Enabled = item.Enabled,
-                Visible = link.Visible && item.Visibility != BarItemVisibility.Never && item.Visibility != BarItemVisibility.OnlyInCustomizing,
-                ToolTipText = string.IsNullOrEmpty(item.Hint) ? item.Caption : item.Hint,
-                Tag = link,
-            };
-            button.Click += (s, e) => item.PerformClick(link);
-            return button;
-        }
+        private static int RowHeight(FlowLayoutPanel row) =>
+            row.Padding.Vertical + Math.Max(20, row.Controls.Cast<Control>().Select(c => c.GetPreferredSize(System.Drawing.Size.Empty).Height + c.Margin.Vertical).DefaultIfEmpty(0).Max());
 
-        private void OnStripMouseUp(ToolStrip strip, MouseEventArgs e)
+        private void OnRowMouseUp(RibbonHitTest hit, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            var hit = strip == headerStrip ? RibbonHitTest.PageHeader : strip.GetItemAt(e.Location) != null ? RibbonHitTest.Item : RibbonHitTest.PageGroup;
-            var args = new RibbonCustomizationMenuEventArgs(new RibbonHitInfo(hit), new RibbonCustomizationPopupMenu());
-            ShowCustomizationMenu?.Invoke(this, args);
+            ShowCustomizationMenu?.Invoke(this, new RibbonCustomizationMenuEventArgs(new RibbonHitInfo(hit), new RibbonCustomizationPopupMenu()));
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
+using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 
 namespace PrileRex.Management.PkgCreator
 {

@@ -15,12 +15,10 @@ using System.Security.Principal;
 using System.Text;
 using System.Text.Json;
 using System.Windows.Forms;
-using TDA.Common;
 using PrileRex.Core;
-using PrileRex.Core.Windows;
 using PrileRex.Management.PkgCreator.Dialogs;
 using PrileRex.Management.SoftwarePackageUtilities;
-using PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
+using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 
 
 namespace PrileRex.Management.PkgCreator

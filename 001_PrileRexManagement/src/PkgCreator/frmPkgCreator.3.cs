@@ -22,7 +22,7 @@ using System.Security.Cryptography;
 using System.Security.AccessControl;
 using PrileRex.Core.Utils;
 using PrileRex.Management.SoftwarePackageUtilities;
-using PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
+using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 using PrileRex.Management.PkgCreator.Dialogs;
 using FileAttributes = System.IO.FileAttributes;
 
@@ -33,10 +33,36 @@ namespace PrileRex.Management.PkgCreator
     {
         enum Mode
         {
+            None,
             TestName,
             TestValue,
             TestOperator,
             DefaultOperator
+        }
+
+        class AutoCompleteResult
+        {
+            public Mode Mode { get; set; }
+            public Test Test { get; set; }
+            public bool ThereIsAnExistingValue { get; set; }
+
+            public AutoCompleteResult(Mode mode, Test test = null, bool existingValue = false)
+            {
+                Mode = mode;
+                Test = test;
+                ThereIsAnExistingValue = existingValue;
+            }
+        }
+
+        class TwoInts
+        {
+            public int start;
+            public int length;
+        }
+
+        public class OptionsWithHeader : PackageControl.PackageHeader
+        {
+            public Options Options { get; set; }
         }
 
         private void ceRunExe_CheckedChanged(object sender, EventArgs e)
@@ -575,7 +601,7 @@ namespace PrileRex.Management.PkgCreator
         {
             var optionsWithHeader = new OptionsWithHeader
             {
-                PackageType = lcPkgType.Text == "Machine Software Package" ? PackageType.MachinePackage : lcPkgType.Text == "User Software Package" ? PackageType.UserPackage : lcPkgType.Text == "Secure Package" ? PackageType.SecurePackage : PackageType.VolumePackage,
+                PackageType = lcPkgType.Text == "Machine Software Package" ? PackageType.MachineSoftwarePackage : lcPkgType.Text == "User Software Package" ? PackageType.UserSoftwarePackage : lcPkgType.Text == "Secure Package" ? PackageType.SecurePackage : PackageType.VirtualPackage,
                 Name = teName.Text,
                 Publisher = tePublisher.Text,
                 RebootRequired = ceRebootRequired.Checked,
@@ -587,10 +613,10 @@ namespace PrileRex.Management.PkgCreator
                 UnlockCode = !string.IsNullOrEmpty(unlockcode) ? unlockcode : "",
                 RebootNowUninstall = ceRebootNowUninstall.Checked,
                 RebootRequiredUninstall = ceRebootRequiredUninstall.Checked,
-                InstallType = ceInstallMsi.Checked ? InstallType.MSI : ceRunExe.Checked ? InstallType.EXE : InstallType.None,
+                InstallType = ceInstallMsi.Checked ? InstallType.InstallMsi : ceRunExe.Checked ? InstallType.InstallExe : InstallType.RunInstallScript,
                 InstallFile = !string.IsNullOrEmpty(teMsiFile.Text) ? teMsiFile.Text : !string.IsNullOrEmpty(teExeFileName.Text) ? teExeFileName.Text : null,
                 InstallCommandline = !string.IsNullOrEmpty(teCmdLineMsi.Text) ? teCmdLineMsi.Text : !string.IsNullOrEmpty(teCmdLineExe.Text) ? teCmdLineExe.Text : null,
-                UninstallType = ceUninstallMsi.Checked ? UninstallType.MSI : ceUninstallExe.Checked ? UninstallType.EXE : UninstallType.None,
+                UninstallType = ceUninstallMsi.Checked ? UninstallType.UninstallMsi : ceUninstallExe.Checked ? UninstallType.UninstallExe : UninstallType.RunUninstallScript,
                 UninstallFile = !string.IsNullOrEmpty(teMsiUninstall.Text) ? teMsiUninstall.Text : !string.IsNullOrEmpty(teExeUninstall.Text) ? teExeUninstall.Text : null,
                 UninstallCommandline = !string.IsNullOrEmpty(teCmdLineMsi.Text) ? teCmdLineMsi.Text : !string.IsNullOrEmpty(teCmdLineExe.Text) ? teCmdLineExe.Text : null,
                 ZipShaHashB64 = zipShaHashB64,

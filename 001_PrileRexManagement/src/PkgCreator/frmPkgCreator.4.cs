@@ -20,6 +20,7 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using System.Linq;
+using VirtualDisk = PrileRex.TDA.Management.Data.VirtualDisk;
 
 
 
@@ -302,6 +303,33 @@ namespace PrileRex.Management.PkgCreator
             thread.Join();
         }
 
+        /// <summary>
+        /// Lays the package out in a new tempDirectory (the PackageRoot files, the tree's folders, the install and
+        /// uninstall scripts named by their script type, the readme) and encrypts it to the chosen file.
+        /// </summary>
+        private void av()
+        {
+            tempDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tempDirectory);
+            if (sfdSavePkg.ShowDialog() != DialogResult.OK)
+                return;
+
+            TreeNode root = tvPackageRoot.Nodes[0];
+            foreach (var f in fileproperties.Where(f => f.RootNode == root.FullPath))
+                File.Copy(f.PhysicalPath, Path.Combine(tempDirectory, f.FileName), true);
+            CallRecursiveTreeView(root, tempDirectory);
+
+            if (!string.IsNullOrEmpty(recInstallScript.Text))
+                File.WriteAllText(Path.Combine(tempDirectory, "install" + cbeInstallScriptType.Text), recInstallScript.Text);
+            if (!string.IsNullOrEmpty(recUninstallScript.Text))
+                File.WriteAllText(Path.Combine(tempDirectory, "uninstall" + cbeUninstallScriptType.Text), recUninstallScript.Text);
+            if (!string.IsNullOrEmpty(recReadMe.Text))
+                File.WriteAllText(Path.Combine(tempDirectory, "ReadMe.txt"), recReadMe.Text);
+
+            EncryptPackage(tempDirectory, sfdSavePkg.FileName, lcPkgType.Text, null);
+            LastSavedPackageFilePath = Path.ChangeExtension(sfdSavePkg.FileName, ".pkg");
+        }
+
 
         private bool CheckPackage(string zipPath, out string packageType, string jsonContent = null)
         {
@@ -466,8 +494,8 @@ namespace PrileRex.Management.PkgCreator
                     signatureFileHash = MD5.Create().ComputeHash(inEncPackage);
                 }
 
-                string serializedHeader = packageType == Extensions.GetEnumDescription(PackageType.SecurePackage) ? PackageControl.SerialiseOptionsWithHeader(unlockCode, Convert.ToBase64String(versionFileHash), Convert.ToBase64String(signatureFileHash))
-                    : PackageControl.SerialiseOptionsWithHeader(null, Convert.ToBase64String(versionFileHash), Convert.ToBase64String(signatureFileHash));
+                string serializedHeader = packageType == Extensions.GetEnumDescription(PackageType.SecurePackage) ? SerialiseOptionsWithHeader(unlockCode, Convert.ToBase64String(versionFileHash), Convert.ToBase64String(signatureFileHash))
+                    : SerialiseOptionsWithHeader(null, Convert.ToBase64String(versionFileHash), Convert.ToBase64String(signatureFileHash));
                 byte[] aesEncHeader = Encryption.SymEncrypt(_serverAesEncryptionKey, Encoding.UTF8.GetBytes(serializedHeader));
 
                 using (var outEncPackage = new FileStream(Path.ChangeExtension(zipPath, ".pkg"), FileMode.Create))

@@ -21,7 +21,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
-using System.Formats.Tar;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -32,23 +31,17 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using PrileRex.Core.Extensions;
-using PrileRex.Core.Utilities;
-using PrileRex.Core.Windows.Extensions;
-using PrileRex.Core.Windows.Processes;
-using PrileRex.Core.Windows.Services;
 using PrileRex.Management.PkgCreator.Dialogs;
-using PrileRex.Management.PkgCreator.Logging;
 using PrileRex.Management.SoftwarePackageUtilities;
-using PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
-using Operation = PrileRex.Management.SoftwarePackageUtilities.Operation;
+using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 #endregion
 
 namespace PrileRex.Management.PkgCreator;
 public partial class frmPkgCreator : RibbonForm
 {
     #region -   private field/properties   -
-    private List<FileProperties> installFiles = new();
+    internal static List<FileProperties> fileproperties = new();
+    private Aes _serverAesEncryptionKey;
     private readonly List<string> operators = new List<string> {"==", "!=", ">", "<", ">=", "<=", "&&", "||"};
     private string dtPattern = "dd/MM/yyyy HH:mm:ss";
     public string LastSavedPackageFilePath { get; set; }

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System;
-using PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
+using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 
 namespace PrileRex.Management.PkgCreator
 {

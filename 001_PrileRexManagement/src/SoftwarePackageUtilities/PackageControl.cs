@@ -9,7 +9,7 @@ using System.Text.Json;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PrileRex.Core.Utils;
-using PrileRex.Core.Windows.Utils;
+using PrileRex.TDA.Management.Data;
 using PrileRex.Management.PkgCreator;
 using PrileRex.TDA;
 using System.Security.Principal;

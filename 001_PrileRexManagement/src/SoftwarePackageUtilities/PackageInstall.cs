@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Microsoft.Win32;
 using NCalc;
+using NCalc.Handlers;
 using PrileRex.Core.Logging;
 using PrileRex.Core.Utils;
 using System.Diagnostics;
@@ -279,16 +280,16 @@ namespace PrileRex.Management.SoftwarePackageUtilities
         {
             var pkgData = PackageConfig.Deserialize(pkgConfig);
 
-            Expression e = new Expression(pkgData.Expression, EvaluateOptions.IgnoreCase);
+            Expression e = new Expression(pkgData.Expression, ExpressionOptions.IgnoreCaseAtBuiltInFunctions);
             if (e.HasErrors())
             {
-                throw new Exception(e.Error);
+                throw new Exception(e.Error.Message, e.Error);
             }
 
             IsValidInstallOutput = "";
             // Register the EvaluateParameter function
             // with the EvaluateParameter event.
-            e.EvaluateParameter += delegate (string name, ParameterArgs args)
+            e.EvaluateParameter += delegate (string name, ParameterEventArgs args)
             {
                 IsValidInstallOutput += $"{Environment.NewLine}{Environment.NewLine}Evaulating parameter \"{name}\"";
                 if (name.StartsWith("version#"))
@@ -317,18 +318,15 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                     {
                         // Force a blank value to cause the expression to fail
                         args.Result = "";
-                        args.HasResult = true;
                         return;
                     }
 
                     args.Result = result;
-                    args.HasResult = true;
                 }
                 else
                 {
                     IsValidInstallOutput += $"{Environment.NewLine}\t Test not found";
                     args.Result = name;
-                    args.HasResult = true;
                 }
             };
             bool result2 = (bool)e.Evaluate();
