@@ -22,6 +22,15 @@ namespace DevExpress.XtraTab
 
         public PageAppearance AppearancePage { get; } = new PageAppearance();
 
+        /// <summary>Raised when another page is selected, by the user or by code.</summary>
+        public event EventHandler SelectedPageChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedPageChanged?.Invoke(this, e);
+        }
+
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;

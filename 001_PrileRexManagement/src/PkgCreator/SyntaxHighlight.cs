@@ -15,7 +15,7 @@ namespace PrileRex.Management.PkgCreator
     {
         private static readonly Regex PowerShell = new Regex(
             @"(?<comment><#[\s\S]*?#>|#[^\r\n]*)|(?<string>""(?:`.|""""|[^""])*""|'(?:''|[^'])*')|" +
-            @"(?<keyword>\b(?:begin|break|catch|class|continue|data|do|dynamicparam|else|elseif|end|exit|filter|finally|for|foreach|function|if|in|param|process|return|switch|throw|trap|try|until|while)\b|" +
+            @"(?<keyword>(?<![\w-])(?:begin|break|catch|class|continue|data|do|dynamicparam|else|elseif|end|exit|filter|finally|for|foreach|function|if|in|param|process|return|switch|throw|trap|try|until|while)(?![\w-])|" +
             @"-(?:eq|ne|gt|ge|lt|le|like|notlike|match|notmatch|contains|notcontains|in|notin|replace|and|or|not|xor|is|isnot)\b)",
             RegexOptions.IgnoreCase | RegexOptions.Compiled);
 

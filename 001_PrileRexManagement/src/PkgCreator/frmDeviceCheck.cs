@@ -63,9 +63,9 @@ namespace PrileRex.Management.PkgCreator
 
                 case PrileRex.Management.SoftwarePackageUtilities.PackageConfig.TestType.OSType:
                     rgDevicePropertyType.SelectedIndex = 2;
-                    // Value3 is used as the combo index: 0 is "32-bit", 1 is "64-bit". Other types
+                    // Value holds the combo item text ("32-bit\t" or "64-bit"). Other types
                     // leave the radio group unselected.
-                    cbeDeviceProperty.SelectedIndex = Test.Value3;
+                    cbeDeviceProperty.EditValue = Test.Value;
                 break;
 
                 default:

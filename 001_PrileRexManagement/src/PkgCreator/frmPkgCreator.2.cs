@@ -113,9 +113,9 @@ namespace PrileRex.Management.PkgCreator
             {
                 missingItems += " Install Script \n";
             }
-            // An uninstall script is required only for the Secure Session type; the check compares
+            // An uninstall script is required only for the Secure Package type; the check compares
             // the type's display text.
-            if (lcPkgType.Text == "Secure Session Package" && string.IsNullOrEmpty(recUninstallScript.Text))
+            if (lcPkgType.Text == "Secure Package" && string.IsNullOrEmpty(recUninstallScript.Text))
             {
                 missingItems += " Uninstall Script \n";
             }
@@ -168,7 +168,6 @@ namespace PrileRex.Management.PkgCreator
         /// </summary>
         private void btnOpenPkg_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) 
         {
-            string filename;
             // Cleared so the opened package is not treated as already saved to a path.
             LastSavedPackageFilePath = null;
 
@@ -177,14 +176,21 @@ namespace PrileRex.Management.PkgCreator
                 Title = "Load Package"
             };
 
-            string jsonContent = null;
- 
-
             if (openPkg.ShowDialog() == DialogResult.OK)
-            {
-                filename = openPkg.FileName;
+                OpenPackage(openPkg.FileName);
+        }
 
-                string extension = Path.GetExtension(openPkg.FileName);
+        /// <summary>
+        /// Opens the package file chosen in Open Package, or given on the command line.
+        /// </summary>
+        private void OpenPackage(string pkgPath)
+        {
+            string filename;
+            string jsonContent = null;
+            {
+                filename = pkgPath;
+
+                string extension = Path.GetExtension(pkgPath);
                 fileproperties.Clear();
                 foreach (TreeNode node in tvPackageRoot.Nodes)
                 {
@@ -211,7 +217,7 @@ namespace PrileRex.Management.PkgCreator
                 // with no JSON.
                 if(extension.Equals(".pkg", StringComparison.OrdinalIgnoreCase))
                 {
-                    jsonContent = PackageControl.DecryptPackage(openPkg.FileName, decryptedZipPath);
+                    jsonContent = PackageControl.DecryptPackage(pkgPath, decryptedZipPath);
                     filename = decryptedZipPath;
                 }
 
@@ -300,6 +306,7 @@ namespace PrileRex.Management.PkgCreator
                 teVersion.Text = header.Version.ToString();
                 ceRebootRequired.Checked = header.RebootRequired;
                 ceRebootNow.Checked = header.RebootNow;
+                ReattachEventHandlers();
             }
         }
 
@@ -319,9 +326,9 @@ namespace PrileRex.Management.PkgCreator
         }
 
         /// <summary>
-        /// The editor form is chosen from the test type name: File, Registry, Script, and anything
-        /// else goes to the device check. On OK, the old item is replaced by a new one added at the
-        /// end, so the rule's position changes.
+        /// The editor form is chosen from the test type name: File, Registry, Script, the package
+        /// check for the product tests, and anything else goes to the device check. On OK, the old
+        /// item is replaced by a new one added at the end, so the rule's position changes.
         /// </summary>
         private void ShowEditRule()
         {
@@ -375,6 +382,21 @@ namespace PrileRex.Management.PkgCreator
                     }
                 }
             }
+            else if (test.Type is TestType.ProductCode or TestType.UpgradeCode or TestType.ProductVersion)
+            {
+                using (frmPackageCheck frm = new frmPackageCheck(test))
+                {
+                    frm.ShowDialog();
+                    if (frm.DialogResult == DialogResult.OK)
+                    {
+                        lvRules.Items.Remove(lvRules.SelectedItems[0]);
+                        lvRules.Items.Add(ListViewItemFromTest(frm.Test));
+
+                        ProcessExpressionsList(true);
+                        ColourRtbExpressionText();
+                    }
+                }
+            }
             else
             {
                 using (frmDeviceCheck frm = new frmDeviceCheck(test))
@@ -423,7 +445,7 @@ namespace PrileRex.Management.PkgCreator
                 // Removes every file whose RootNode contains the folder path, including files in
                 // subfolders and in any folder whose path contains this one as a substring.
                 fileproperties.RemoveAll(f => f.RootNode.Contains(tvPackageRoot.SelectedNode.FullPath));
-                tvPackageRoot.Nodes.Remove(tvPackageRoot.SelectedNode);
+                tvPackageRoot.SelectedNode.Remove();
             }
 
             if (owner.SourceControl == lvInstallFiles)

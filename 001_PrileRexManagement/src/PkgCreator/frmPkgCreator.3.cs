@@ -618,7 +618,7 @@ namespace PrileRex.Management.PkgCreator
                 InstallCommandline = !string.IsNullOrEmpty(teCmdLineMsi.Text) ? teCmdLineMsi.Text : !string.IsNullOrEmpty(teCmdLineExe.Text) ? teCmdLineExe.Text : null,
                 UninstallType = ceUninstallMsi.Checked ? UninstallType.UninstallMsi : ceUninstallExe.Checked ? UninstallType.UninstallExe : UninstallType.RunUninstallScript,
                 UninstallFile = !string.IsNullOrEmpty(teMsiUninstall.Text) ? teMsiUninstall.Text : !string.IsNullOrEmpty(teExeUninstall.Text) ? teExeUninstall.Text : null,
-                UninstallCommandline = !string.IsNullOrEmpty(teCmdLineMsi.Text) ? teCmdLineMsi.Text : !string.IsNullOrEmpty(teCmdLineExe.Text) ? teCmdLineExe.Text : null,
+                UninstallCommandline = !string.IsNullOrEmpty(teCmdMsiUninstall.Text) ? teCmdMsiUninstall.Text : !string.IsNullOrEmpty(teCmdExeUninstall.Text) ? teCmdExeUninstall.Text : null,
                 ZipShaHashB64 = zipShaHashB64,
                 EncZipMd5HashB64 = encZipMd5HashB64,
                 PackageIconThumbnail = GetIcon().Length < MAX_ICON_FILE_LEN ? GetIcon() : new byte[0],

@@ -34,10 +34,10 @@ namespace PrileRex.Management.PkgCreator
             frmPkgCreator.OptionsWithHeader header = new frmPkgCreator.OptionsWithHeader();
             try
             {
-                this.Invoke(new Action(() => { ReadZipFile(zipPath, out vhdExtractPath, jsonContent); }));
+                this.Invoke(new Action(() => { header = ReadZipFile(zipPath, out vhdExtractPath, jsonContent); }));
                 if (lcPkgType.Text == Extensions.GetEnumDescription(PackageType.MachineSoftwarePackage) || lcPkgType.Text == Extensions.GetEnumDescription(PackageType.UserSoftwarePackage))
                 {
-                    lvInstallFiles.Items.Clear();
+                    this.Invoke(new Action(() => { lvInstallFiles.Items.Clear(); }));
                     frmPkgCreator.fileproperties.Clear();
                     ZipFile.ExtractToDirectory(zipPath, extractPath);
 
@@ -58,11 +58,11 @@ namespace PrileRex.Management.PkgCreator
                 {
                     if (!CheckBitLocker())
                     {
-                        xtcWizard.Visible = false;
+                        this.Invoke(new Action(() => { xtcWizard.Visible = false; }));
                         return;
                     }
 
-                    lvInstallFiles.Items.Clear();
+                    this.Invoke(new Action(() => { lvInstallFiles.Items.Clear(); }));
                     frmPkgCreator.fileproperties.Clear();
 
                     this.ExtractVhdx(vhdExtractPath, header.UnlockCode);
@@ -148,7 +148,7 @@ namespace PrileRex.Management.PkgCreator
             Application.Exit();
         }
 
-        private void ReadZipFile(string zipPath, out string VhdExtractPath, string jsonContent = null)
+        private frmPkgCreator.OptionsWithHeader ReadZipFile(string zipPath, out string VhdExtractPath, string jsonContent = null)
         {
             var header = new frmPkgCreator.OptionsWithHeader();
             using ZipArchive archive = ZipFile.OpenRead(zipPath);
@@ -166,7 +166,7 @@ namespace PrileRex.Management.PkgCreator
             }
             else
             {
-                this.ParseJsonData(jsonContent.Deserialize<frmPkgCreator.OptionsWithHeader>());
+                this.ParseJsonData(header = jsonContent.Deserialize<frmPkgCreator.OptionsWithHeader>());
             }
 
             var scriptName = GetData(archive.Entries, "install.vbs", "install.ps1");
@@ -182,9 +182,9 @@ namespace PrileRex.Management.PkgCreator
                 this.LoadData(archive.Entries, scriptName, index, this.recUninstallScript);
             }
 
-            if (lcPkgType.Text == "SecurePackage")
+            if (lcPkgType.Text == "Secure Package")
             {
-                var vhdxEntry = archive.Entries.FirstOrDefault(a => (a.Name.ToLower() != "package.json" && a.Name.ToLower() != "install.vbs" && a.Name.ToLower() != "uninstall.vbs"));
+                var vhdxEntry = archive.Entries.FirstOrDefault(a => a.Name.ToLower().EndsWith(".vhdx"));
 
                 if (!Directory.Exists(vhdFolder))
                     Directory.CreateDirectory(vhdFolder);
@@ -205,6 +205,7 @@ namespace PrileRex.Management.PkgCreator
             }
 
             VhdExtractPath = vhdExtractPath;
+            return header;
         }
         private void LoadExtractedFiles(string extractPath)
         {
@@ -326,8 +327,44 @@ namespace PrileRex.Management.PkgCreator
             if (!string.IsNullOrEmpty(recReadMe.Text))
                 File.WriteAllText(Path.Combine(tempDirectory, "ReadMe.txt"), recReadMe.Text);
 
-            EncryptPackage(tempDirectory, sfdSavePkg.FileName, lcPkgType.Text, null);
+            string unlockCode = null;
+            if (lcPkgType.Text == Extensions.GetEnumDescription(PackageType.SecurePackage))
+                unlockCode = MoveToVirtualDisk(tempDirectory);
+
+            EncryptPackage(tempDirectory, sfdSavePkg.FileName, lcPkgType.Text, unlockCode);
             LastSavedPackageFilePath = Path.ChangeExtension(sfdSavePkg.FileName, ".pkg");
+        }
+
+        /// <summary>
+        /// A secure package keeps its files inside a BitLocker-protected virtual disk of calculateDiskSize() MB: moves
+        /// everything in the folder but the install and uninstall scripts onto the disk, which is left in the folder,
+        /// and returns the disk's password (random, as for a virtual disk without a typed one).
+        /// </summary>
+        private string MoveToVirtualDisk(string folder)
+        {
+            string unlockCode = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
+            string vhdxPath = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".vhdx");
+            string mountPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            int size = calculateDiskSize();
+
+            IntPtr handle = PrileRex.Core.VirtualDisk.CreateVHDX(vhdxPath, size);
+            PrileRex.Core.VirtualDisk.AttachVHDX(handle, out var physicalDrive, out _);
+            PrileRex.Core.VirtualDisk.CloseVHDX(handle);
+            string volume = PrileRex.Core.VirtualDisk.InitialiseVHDX(physicalDrive, size, teName.Text);
+            PrileRex.Core.VirtualDisk.ProtectVolume(volume, unlockCode, _ => { });
+            PrileRex.Core.VirtualDisk.SetVolumeMountPoint(volume, mountPath, true);
+
+            var kept = new[] { vhdxPath, Path.Combine(folder, "install" + cbeInstallScriptType.Text), Path.Combine(folder, "uninstall" + cbeUninstallScriptType.Text) };
+            foreach (var dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(mountPath + dir.Substring(folder.Length));
+            foreach (var file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Except(kept))
+                File.Move(file, mountPath + file.Substring(folder.Length));
+            foreach (var dir in Directory.GetDirectories(folder))
+                Directory.Delete(dir, true);
+
+            PrileRex.Core.VirtualDisk.DetachVHDX(vhdxPath);
+            Directory.Delete(mountPath);
+            return unlockCode;
         }
 
 

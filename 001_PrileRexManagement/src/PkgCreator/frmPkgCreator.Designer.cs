@@ -740,6 +740,8 @@ namespace PrileRex.Management.PkgCreator
             this.rtbExpression.Size = new System.Drawing.Size(816, 148);
             this.rtbExpression.TabIndex = 14;
             this.rtbExpression.Text = "";
+            this.rtbExpression.SelectionChanged += new System.EventHandler(this.rtbExpression_SelectionChanged);
+            this.rtbExpression.TextChanged += new System.EventHandler(this.rtbExpression_TextChanged);
             // 
             // sbTestExpression
             // 
@@ -1128,6 +1130,7 @@ namespace PrileRex.Management.PkgCreator
             this.xtpUninstallScript,
             this.xtpReadMe});
             this.xtcWizard.TabStop = false;
+            this.xtcWizard.SelectedPageChanged += new System.EventHandler(this.SelectedPageChanged);
             // 
             // xtpInstallType
             // 

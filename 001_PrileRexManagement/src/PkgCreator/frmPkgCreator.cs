@@ -197,12 +197,11 @@ public partial class frmPkgCreator : RibbonForm
         recInstallScript.ReplaceService<ISyntaxHighlightService>(new SyntaxHighlight(recInstallScript));
         recUninstallScript.ReplaceService<ISyntaxHighlightService>(new SyntaxHighlight(recUninstallScript));
         
-        // When a package path is passed in, the form opens it and keeps the wizard visible;
-        // without one the wizard stays hidden and Save As stays disabled until a package is
+        // When a package path is passed in, the form opens it once the window is shown, as Open
+        // Package does; the wizard stays hidden and Save As stays disabled until a package is
         // created or opened.
         if (zipPath != null) {
-            Open(zipPath, null);
-            return;
+            Shown += (s, e) => OpenPackage(zipPath);
         }
         xtcWizard.Visible = false;
         buttonSaveAs.Enabled = false;
@@ -267,7 +266,7 @@ public partial class frmPkgCreator : RibbonForm
                 var dirInfo = new DirectoryInfo(path);
                 // The last path segment is the node name; it is checked only against direct
                 // children of the selected node, since the search is not recursive.
-                var folderName = path.Split('\\').Last();
+                var folderName = Path.GetFileName(path);
 
                 // Directory info splits paths into their parents, this retrieves the end result of the path, i.e. just the name and not it's parent folders
                 if (tvPackageRoot.SelectedNode.Nodes.Find(folderName, false).Count() > 0)
@@ -275,10 +274,6 @@ public partial class frmPkgCreator : RibbonForm
                     XtraMessageBox.Show("Folder already exists.", "Duplicate Node", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
 
-                    // Workaround to check the selected node so the selected node is not unmarked when a node cannot be added
-                    var existingnode = new TreeNode();
-                    existingnode.Name = folderName;
-                    tvPackageRoot.SelectedNode = existingnode;
                     continue;
                 }
 
@@ -402,15 +397,11 @@ public partial class frmPkgCreator : RibbonForm
                         error = true;
                         break;
                     }
-                    
-                    if (!error)
-                    {
-                        node.Name = e.Label;
-                    }
                 }
 
                 if (!error)
                 {
+                    e.Node.Name = e.Label;
                     // Gets all of the filepropeties whose root node lies under the selected node
                     var q = fileproperties.Where(fp => fp.RootNode.Contains(tvPackageRoot.SelectedNode.FullPath));
 
@@ -588,7 +579,7 @@ public partial class frmPkgCreator : RibbonForm
         }
 
         // Break string to Words, accoounting for TestNames
-        Regex regex = new Regex(@"^\[.*?\]\s$");
+        Regex regex = new Regex(@"^\[[^\]]*\]\s$");
         if (regex.IsMatch(stringToConsider)) {
             words = new string[] { stringToConsider };
         } else {

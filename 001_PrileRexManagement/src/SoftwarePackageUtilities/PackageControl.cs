@@ -266,7 +266,7 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                 // clean up
                 File.Delete(zipPath);   // delete unencrypted zip
                 File.Delete(tempFile);  // delete encrypted zip - we now have encrypted .vhdx inside the .vd file
-                File.Delete(vhdxFileName);  // delete vhdx file
+                File.Delete(vhdxFileName + ".vhdx");  // delete vhdx file
             }
             catch (Exception)
             {

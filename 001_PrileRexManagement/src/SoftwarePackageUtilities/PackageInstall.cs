@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using Microsoft.Win32;
 using NCalc;
 using NCalc.Handlers;
@@ -226,8 +227,8 @@ namespace PrileRex.Management.SoftwarePackageUtilities
 
                 if (value3 == 0)
                 {
-                    info.FileName = Environment.SystemDirectory + "\\wscript.exe";
-                    info.Arguments = tempFilename;
+                    info.FileName = Path.Combine(Environment.SystemDirectory, "cscript.exe");
+                    info.Arguments = "//nologo " + tempFilename;
                 }
                 else if (value3 == 1)
                 {
@@ -280,7 +281,8 @@ namespace PrileRex.Management.SoftwarePackageUtilities
         {
             var pkgData = PackageConfig.Deserialize(pkgConfig);
 
-            Expression e = new Expression(pkgData.Expression, ExpressionOptions.IgnoreCaseAtBuiltInFunctions);
+            // The editor writes #dd/MM/yyyy HH:mm:ss# dates; they are read so on any machine.
+            Expression e = new Expression(pkgData.Expression, ExpressionOptions.IgnoreCaseAtBuiltInFunctions, cultureInfo: CultureInfo.GetCultureInfo("en-GB"));
             if (e.HasErrors())
             {
                 throw new Exception(e.Error.Message, e.Error);
