@@ -5,11 +5,8 @@ namespace PrileRex.Core.Logging
 {
     public enum LoggingSeverity
     {
-        Debug,
         Info,
-        Warning,
-        Error,
-        Critical
+        Error
     }
 
     /// <summary>

@@ -144,11 +144,6 @@ public class ManagementObjectSearcher : IDisposable
         {
             ["Caption"] = release.TryGetValue("PRETTY_NAME", out var name) ? name : Environment.OSVersion.VersionString,
             ["Version"] = $"{version.Major}.{version.Minor}.{Math.Max(version.Build, 0)}",
-            ["BuildNumber"] = Math.Max(version.Build, 0).ToString(),
-            ["OSArchitecture"] = Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit",
-            // 1 = workstation, 3 = server.
-            ["ProductType"] = release.TryGetValue("VARIANT_ID", out var variant) && variant.Contains("server") ? 3u : 1u,
-            ["CSName"] = Environment.MachineName,
         };
     }
 

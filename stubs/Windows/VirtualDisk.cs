@@ -226,15 +226,13 @@ public static class VirtualDisk
             Detach(Path.GetFullPath(path));
     }
 
-    /// <summary>The attached volumes, for WMI's Win32_EncryptableVolume: DeviceID, PersistentVolumeID, ProtectionStatus.</summary>
+    /// <summary>The attached volumes, for WMI's Win32_EncryptableVolume: DeviceID.</summary>
     internal static List<Dictionary<string, object>> EncryptableVolumes()
     {
         lock (Sync)
             return Attached.Where(d => d.VolumePath != null).Select(d => new Dictionary<string, object>
             {
                 ["DeviceID"] = d.VolumePath,
-                ["PersistentVolumeID"] = d.PasswordHash == null ? "" : d.PersistentId.ToString("B").ToUpperInvariant(),
-                ["ProtectionStatus"] = d.PasswordHash == null ? 0u : d.Locked ? 2u : 1u,
             }).ToList();
     }
 

@@ -312,27 +312,36 @@ namespace PrileRex.Management.PkgCreator
         {
             tempDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tempDirectory);
-            if (sfdSavePkg.ShowDialog() != DialogResult.OK)
+            // The dialog is shown on the window's own thread: Mono's X11 driver can't draw two threads' windows at once.
+            if ((DialogResult)this.Invoke(new Func<DialogResult>(() => sfdSavePkg.ShowDialog())) != DialogResult.OK)
                 return;
 
-            TreeNode root = tvPackageRoot.Nodes[0];
-            foreach (var f in fileproperties.Where(f => f.RootNode == root.FullPath))
-                File.Copy(f.PhysicalPath, Path.Combine(tempDirectory, f.FileName), true);
-            CallRecursiveTreeView(root, tempDirectory);
+            // This runs on SavePackage's own thread, where an exception would end the program: it is shown instead.
+            try
+            {
+                TreeNode root = tvPackageRoot.Nodes[0];
+                foreach (var f in fileproperties.Where(f => f.RootNode == root.FullPath))
+                    File.Copy(f.PhysicalPath, Path.Combine(tempDirectory, f.FileName), true);
+                CallRecursiveTreeView(root, tempDirectory);
 
-            if (!string.IsNullOrEmpty(recInstallScript.Text))
-                File.WriteAllText(Path.Combine(tempDirectory, "install" + cbeInstallScriptType.Text), recInstallScript.Text);
-            if (!string.IsNullOrEmpty(recUninstallScript.Text))
-                File.WriteAllText(Path.Combine(tempDirectory, "uninstall" + cbeUninstallScriptType.Text), recUninstallScript.Text);
-            if (!string.IsNullOrEmpty(recReadMe.Text))
-                File.WriteAllText(Path.Combine(tempDirectory, "ReadMe.txt"), recReadMe.Text);
+                if (!string.IsNullOrEmpty(recInstallScript.Text))
+                    File.WriteAllText(Path.Combine(tempDirectory, "install" + cbeInstallScriptType.Text), recInstallScript.Text);
+                if (!string.IsNullOrEmpty(recUninstallScript.Text))
+                    File.WriteAllText(Path.Combine(tempDirectory, "uninstall" + cbeUninstallScriptType.Text), recUninstallScript.Text);
+                if (!string.IsNullOrEmpty(recReadMe.Text))
+                    File.WriteAllText(Path.Combine(tempDirectory, "ReadMe.txt"), recReadMe.Text);
 
-            string unlockCode = null;
-            if (lcPkgType.Text == Extensions.GetEnumDescription(PackageType.SecurePackage))
-                unlockCode = MoveToVirtualDisk(tempDirectory);
+                string unlockCode = null;
+                if (lcPkgType.Text == Extensions.GetEnumDescription(PackageType.SecurePackage))
+                    unlockCode = MoveToVirtualDisk(tempDirectory);
 
-            EncryptPackage(tempDirectory, sfdSavePkg.FileName, lcPkgType.Text, unlockCode);
-            LastSavedPackageFilePath = Path.ChangeExtension(sfdSavePkg.FileName, ".pkg");
+                EncryptPackage(tempDirectory, sfdSavePkg.FileName, lcPkgType.Text, unlockCode);
+                LastSavedPackageFilePath = Path.ChangeExtension(sfdSavePkg.FileName, ".pkg");
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("There was a problem saving this package." + Environment.NewLine + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

@@ -540,6 +540,7 @@ public partial class frmPkgCreator : RibbonForm
 
     //Attaches event handlers to rtbExpression
     private void ReattachEventHandlers() {
+        DetachEventHandlers(); // so that they are attached once, however often this runs
         rtbExpression.SelectionChanged += rtbExpression_SelectionChanged;
         rtbExpression.TextChanged += rtbExpression_TextChanged;
     }

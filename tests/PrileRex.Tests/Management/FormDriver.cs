@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using PrileRex.Management.PkgCreator;
 
 namespace PrileRex.Tests.Management
 {
@@ -13,6 +14,16 @@ namespace PrileRex.Tests.Management
     internal static class FormDriver
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The program's main window as Program makes it, shown; the file list is static, and a new process starts with it empty.</summary>
+        public static Form Window(params string[] args)
+        {
+            Get<List<FileProperties>>(typeof(frmPkgCreator), "fileproperties").Clear();
+            var window = Program.MainWindow(args);
+            window.Show();
+            Application.DoEvents();
+            return window;
+        }
 
         public static T Get<T>(object target, string name)
         {

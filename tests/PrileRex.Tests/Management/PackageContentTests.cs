@@ -18,7 +18,7 @@ namespace PrileRex.Tests.Management
     public class PackageContentTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        private readonly Form window = Program.MainWindow(new string[0]);
+        private readonly Form window = Window();
 
         public PackageContentTests()
         {

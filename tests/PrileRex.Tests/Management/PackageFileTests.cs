@@ -10,6 +10,7 @@ using PrileRex.Core.Utils;
 using PrileRex.Management.PkgCreator;
 using PrileRex.Management.SoftwarePackageUtilities;
 using Xunit;
+using static PrileRex.Tests.Management.FormDriver;
 using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 
 namespace PrileRex.Tests.Management
@@ -31,15 +32,6 @@ namespace PrileRex.Tests.Management
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        private static Form Window(params string[] args)
-        {
-            // The file list is static: a new process starts with it empty.
-            FormDriver.Get<List<FileProperties>>(typeof(frmPkgCreator), "fileproperties").Clear();
-            var window = Program.MainWindow(args);
-            window.Show();
-            Application.DoEvents();
-            return window;
-        }
 
         private static T Get<T>(Form window, string name) => FormDriver.Get<T>(window, name);
 

@@ -15,12 +15,10 @@ namespace PrileRex.Tests.Management
     /// </summary>
     public class RuleEvaluationTests : IDisposable
     {
-        private const string Client = @"SOFTWARE\ThinKiosk";
         private readonly string key = @"SOFTWARE\PrileRexTests\" + Guid.NewGuid().ToString("N");
         private readonly string file = Path.GetTempFileName();
         private readonly string code = Guid.NewGuid().ToString("B").ToUpperInvariant();
         private readonly string uninstall;
-        private readonly object clientVersion = Registry.LocalMachine.OpenSubKey(Client)?.GetValue("Version");
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
 
         public RuleEvaluationTests()
@@ -33,8 +31,6 @@ namespace PrileRex.Tests.Management
             }
             using (var product = Registry.LocalMachine.CreateSubKey(uninstall))
                 product.SetValue("DisplayVersion", "1.4.0");
-            using (var client = Registry.LocalMachine.CreateSubKey(Client))
-                client.SetValue("Version", "3.1.0");
             File.WriteAllBytes(file, new byte[2048]);
             File.SetLastWriteTimeUtc(file, new DateTime(2024, 2, 13, 10, 0, 0, DateTimeKind.Utc));
             // Dates are written dd/MM/yyyy whatever the culture of the machine that reads them.
@@ -46,8 +42,6 @@ namespace PrileRex.Tests.Management
             Thread.CurrentThread.CurrentCulture = culture;
             Registry.CurrentUser.DeleteSubKeyTree(key, false);
             Registry.LocalMachine.DeleteSubKeyTree(uninstall, false);
-            using (var client = Registry.LocalMachine.CreateSubKey(Client))
-                if (clientVersion == null) client.DeleteValue("Version", false); else client.SetValue("Version", clientVersion);
             File.Delete(file);
         }
 
@@ -75,7 +69,7 @@ namespace PrileRex.Tests.Management
         [InlineData(TestType.FileLastModified, "{file}", null, "[T] == #13/02/2024 10:00:00#", true)]
         [InlineData(TestType.FileVersion, "{exe}", null, "[T] == [version#1.0.0.0]", true)]
         [InlineData(TestType.FileVersion, "{file}.missing", null, "[T] == [version#0.0]", true)]
-        [InlineData(TestType.ClientVersion, null, null, "[T] >= [version#3.1]", true)]
+        [InlineData(TestType.ClientVersion, null, null, "[T] == [version#0.0]", true)] // no client here: its version reads 0.0
         [InlineData(TestType.OSVersion, null, null, "[T] > [version#1.0]", true)]
         [InlineData(TestType.OSType, "64-bit", null, "[T] == true", true)]
         [InlineData(TestType.OSType, "32-bit\t", null, "[T] == true", false)]

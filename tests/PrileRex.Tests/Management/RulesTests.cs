@@ -19,7 +19,7 @@ namespace PrileRex.Tests.Management
     {
         private const string Code = "{6F2A1C3E-9B7D-4E10-A5C2-3D4E5F607182}";
         private readonly string key = @"SOFTWARE\PrileRexTests\" + Guid.NewGuid().ToString("N");
-        private readonly Form window = Program.MainWindow(new string[0]);
+        private readonly Form window = Window();
 
         public RulesTests()
         {

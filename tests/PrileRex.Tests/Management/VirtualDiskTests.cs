@@ -20,7 +20,7 @@ namespace PrileRex.Tests.Management
             var dir = TempFolder();
             var vd = Path.Combine(dir, "Disk1.vd");
             var disksBefore = Directory.GetFiles(Path.GetTempPath(), "*.vhdx");
-            using (var window = Program.MainWindow(new string[0]))
+            using (var window = FormDriver.Window())
             {
                 window.Show();
                 Form disk = null;
@@ -53,7 +53,7 @@ namespace PrileRex.Tests.Management
                 File.WriteAllBytes(Path.Combine(dir, file.Key), file.Value);
             var pkg = Path.Combine(dir, "Secure.pkg");
 
-            using (var window = Program.MainWindow(new string[0]))
+            using (var window = FormDriver.Window())
             {
                 window.Show();
                 FormDriver.Answer(f =>
@@ -85,7 +85,7 @@ namespace PrileRex.Tests.Management
             using (var zip = ZipFile.OpenRead(Path.Combine(dir, "Secure.zip")))
                 Assert.Equal(new[] { ".ps1", ".ps1", ".vhdx" }, zip.Entries.Select(e => Path.GetExtension(e.Name)).OrderBy(e => e));
 
-            using (var window = Program.MainWindow(new string[0]))
+            using (var window = FormDriver.Window())
             {
                 window.Show();
                 FormDriver.Answer(FormDriver.FileDialog(pkg), f => { });
