@@ -68,7 +68,7 @@ namespace PrileRex.Stubs.Crypto
             {
                 return oaep.ProcessBlock(data, 0, data.Length);
             }
-            catch (InvalidCipherTextException ex)
+            catch (CryptoException ex) // a bad block, or one too large for this key
             {
                 throw new CryptographicException(ex.Message, ex);
             }
