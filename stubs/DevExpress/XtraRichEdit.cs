@@ -93,6 +93,14 @@ namespace DevExpress.XtraRichEdit
             RunSyntaxHighlight();
         }
 
+        /// <summary>A font or colour set before the handle exists is put on the whole text when it is made (Mono),
+        /// so the text is coloured again then.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            RunSyntaxHighlight();
+        }
+
         private void RunSyntaxHighlight()
         {
             if (highlighting || !(services.TryGetValue(typeof(ISyntaxHighlightService), out var service) && service is ISyntaxHighlightService highlighter)) return;

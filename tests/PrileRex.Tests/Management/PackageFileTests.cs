@@ -164,6 +164,11 @@ namespace PrileRex.Tests.Management
                 // The notes come back from the package's ReadMe.txt, which the tree lists among the files.
                 Assert.Equal(saved, Tabs(window).Where(l => !l.StartsWith("file=PackageRoot\\ReadMe.txt")));
                 Assert.True(Get<Control>(window, "xtcWizard").Visible);
+                // The loaded script keeps its colours when its tab is first shown.
+                Get<DevExpress.XtraTab.XtraTabControl>(window, "xtcWizard").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(window, "xtpUninstallScript");
+                var script = Get<RichTextBox>(window, "recUninstallScript");
+                script.Select(script.Text.IndexOf("\"bye\""), 5);
+                Assert.Equal(System.Drawing.Color.Brown, script.SelectionColor);
             }
         }
 
