@@ -14,7 +14,6 @@ using static PrileRex.Tests.Management.FormDriver;
 namespace PrileRex.Tests.Management
 {
     /// <summary>A new package, its files, its install and uninstall type and its scripts, as a user makes them.</summary>
-    [Collection("frmPkgCreator")]
     public class PackageContentTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

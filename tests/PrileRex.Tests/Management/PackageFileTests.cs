@@ -16,7 +16,6 @@ using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 namespace PrileRex.Tests.Management
 {
     /// <summary>Save As writes a .pkg; Open Package and the command line read a .pkg or a plain .zip back.</summary>
-    [Collection("frmPkgCreator")]
     public class PackageFileTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pkgfile-" + Guid.NewGuid().ToString("N"));

@@ -14,7 +14,6 @@ using static PrileRex.Tests.Management.FormDriver;
 namespace PrileRex.Tests.Management
 {
     /// <summary>Pre-install rules, the expression editor and Test in the package creator, as a user runs them.</summary>
-    [Collection("frmPkgCreator")]
     public class RulesTests : IDisposable
     {
         private const string Code = "{6F2A1C3E-9B7D-4E10-A5C2-3D4E5F607182}";
