@@ -20,8 +20,7 @@ namespace PrileRex.Stubs.Crypto
         /// <summary>A new key pair of the given size.</summary>
         public OaepRsa(int keySize = 2048)
         {
-            _rsa = RSA.Create();
-            _rsa.KeySize = keySize;
+            _rsa = new RSACryptoServiceProvider(keySize); // Mono's RSA.Create keeps its 1024-bit key whatever size is set
             KeySizeValue = keySize;
         }
 

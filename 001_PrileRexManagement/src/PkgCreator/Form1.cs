@@ -620,7 +620,7 @@ namespace PrileRex.Management.PkgCreator
             }
             if (cms.SourceControl == lvResources)
             {
-                OpenFileDialog ofd = new OpenFileDialog();
+                using OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Multiselect = true;
                 ofd.Title = "Open Text File";
 
@@ -880,7 +880,7 @@ namespace PrileRex.Management.PkgCreator
 
         private void buttonOpen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var ofd = new OpenFileDialog
+            using var ofd = new OpenFileDialog
             {
                 Filter = "|*.pkg|*.vd",
                 Title = "Load Software Package"

@@ -310,7 +310,7 @@ namespace PrileRex.Management.PkgCreator
         private void lbAppBrowse_Click(object sender, EventArgs e)
         {
 
-            OpenFileDialog of = new OpenFileDialog();
+            using OpenFileDialog of = new OpenFileDialog();
             if (of.ShowDialog(this) == DialogResult.OK)
             {
 

@@ -81,7 +81,7 @@ namespace PrileRex.Management.PkgCreator
                 if (sbAddRules.Text == "Add Registry Check")
                 {
                     // Launch the Add Registry Check UI
-                    Form frmRegistryCheck = new frmRegistryCheck(Test);
+                    using Form frmRegistryCheck = new frmRegistryCheck(Test);
                     frmRegistryCheck.ShowDialog();
                     if (frmRegistryCheck.DialogResult == DialogResult.OK)
                     {
@@ -94,7 +94,7 @@ namespace PrileRex.Management.PkgCreator
                 else if (sbAddRules.Text == "Add File Check")
                 {
                     // Launch the Add File Check UI
-                    Form fileCheck = new frmFileCheck(Test);
+                    using Form fileCheck = new frmFileCheck(Test);
                     fileCheck.ShowDialog();
                     if (fileCheck.DialogResult == DialogResult.OK)
                     {
@@ -105,7 +105,7 @@ namespace PrileRex.Management.PkgCreator
                 else if (sbAddRules.Text == "Add Device Check")
                 {
                     // Launch the Device Check UI
-                    Form frmDeviceCheck = new frmDeviceCheck(Test);
+                    using Form frmDeviceCheck = new frmDeviceCheck(Test);
                     frmDeviceCheck.ShowDialog();
                     if (frmDeviceCheck.DialogResult == DialogResult.OK)
                     {
@@ -116,7 +116,7 @@ namespace PrileRex.Management.PkgCreator
                 else if (sbAddRules.Text == "Add Script Check")
                 {
                     // Launch the Ad Script UI
-                    Form frmScriptTest = new frmTestScript(Test);
+                    using Form frmScriptTest = new frmTestScript(Test);
                     frmScriptTest.ShowDialog();
                     if (frmScriptTest.DialogResult == DialogResult.OK)
                     {
@@ -127,7 +127,7 @@ namespace PrileRex.Management.PkgCreator
                 else if (sbAddRules.Text == "Add Package Check")
                 {
                     // Launch the Package Check UI
-                    Form frmPackageTest = new frmPackageCheck(Test);
+                    using Form frmPackageTest = new frmPackageCheck(Test);
                     frmPackageTest.ShowDialog();
                     if (frmPackageTest.DialogResult == DialogResult.OK)
                     {

@@ -7,13 +7,13 @@ using static PrileRex.Management.SoftwarePackageUtilities.PackageConfig;
 namespace PrileRex.Management.PkgCreator
 {
     /// <summary>
-    /// Edits a Windows Installer product test (product code installed, upgrade code installed, product version) in the
-    /// Test it is given; Value is the code, a GUID.
+    /// Edits a Windows Installer product test (product code installed, product version) in the Test it is given; Value
+    /// is the product code, a GUID. These are the two checks that PackageInstall answers.
     /// </summary>
     public class frmPackageCheck : DevExpress.XtraEditors.XtraForm
     {
         // In the order of the radio items.
-        private static readonly TestType[] PackageTestTypes = { TestType.ProductCode, TestType.UpgradeCode, TestType.ProductVersion };
+        private static readonly TestType[] PackageTestTypes = { TestType.ProductCode, TestType.ProductVersion };
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -58,7 +58,7 @@ namespace PrileRex.Management.PkgCreator
                 Test.Type = PackageTestTypes[rgPackageType.SelectedIndex];
 
             if (string.IsNullOrEmpty(teCode.Text))
-                userMsg.Add("Product or upgrade code is missing");
+                userMsg.Add("Product code is missing");
             Test.Value = teCode.Text;
 
             if (userMsg.Count == 0)
@@ -110,7 +110,6 @@ namespace PrileRex.Management.PkgCreator
             this.rgPackageType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.rgPackageType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Check product code is installed"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Check upgrade code is installed"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Compare product version")});
             this.rgPackageType.Size = new System.Drawing.Size(260, 110);
             this.rgPackageType.TabIndex = 1;

@@ -171,7 +171,7 @@ namespace PrileRex.Management.PkgCreator
             // Cleared so the opened package is not treated as already saved to a path.
             LastSavedPackageFilePath = null;
 
-            OpenFileDialog openPkg = new OpenFileDialog
+            using OpenFileDialog openPkg = new OpenFileDialog
             {
                 Title = "Load Package"
             };
@@ -293,7 +293,8 @@ namespace PrileRex.Management.PkgCreator
             PackageControl.PackageHeader header = new PackageControl.PackageHeader();
             // The wizard fills in the header object; it is copied into the form only when the
             // wizard ends with OK.
-            if (new frmPkgWizard(header).ShowDialog() == DialogResult.OK)
+            using var wizard = new frmPkgWizard(header);
+            if (wizard.ShowDialog() == DialogResult.OK)
             {
                 DetachEventHandlers();
 
@@ -569,7 +570,7 @@ namespace PrileRex.Management.PkgCreator
 
             if (isRunasAdmin)
             {
-                OpenFileDialog openPkg = new OpenFileDialog
+                using OpenFileDialog openPkg = new OpenFileDialog
                 {
                     Title = "Load Package"
                 };

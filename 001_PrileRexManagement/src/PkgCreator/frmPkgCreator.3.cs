@@ -139,7 +139,7 @@ namespace PrileRex.Management.PkgCreator
             // as its working file.
             var tempFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
-            var form = new AddVirtualdisk(tempFileName);
+            using var form = new AddVirtualdisk(tempFileName);
             sfdSavePkg.FileName = form.VirtualDiskName;
             sfdSavePkg.DefaultExt = "vd";
             sfdSavePkg.Filter = "Virtual Disk Files (*.vd)|*.vd";

@@ -301,7 +301,7 @@ public partial class frmPkgCreator : RibbonForm
         var contextMenu = item.Owner as ContextMenuStrip;
 
         // Create an instance of OpenFileDialog
-        var dialog = new OpenFileDialog();
+        using var dialog = new OpenFileDialog();
         dialog.Multiselect = true;
 
         // Provide a title and show it

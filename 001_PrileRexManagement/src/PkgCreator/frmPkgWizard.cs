@@ -35,8 +35,9 @@ namespace PrileRex.Management.PkgCreator
             InitializeComponent();
             this.header = header;
 
-            // The combo lists the package types by their descriptions, in the enum's order.
-            cbePackageType.Properties.Items.AddRange(Enum.GetValues(typeof(PackageType)).Cast<PackageType>().Select(t => (object)t.GetEnumDescription()).ToArray());
+            // The combo lists, by their descriptions and in the enum's order, the package types that Save As and Open carry
+            // through: no code saves or opens a Virtual Package's disk.
+            cbePackageType.Properties.Items.AddRange(Enum.GetValues(typeof(PackageType)).Cast<PackageType>().Where(t => t != PackageType.VirtualPackage).Select(t => (object)t.GetEnumDescription()).ToArray());
             cbePackageType.SelectedIndex = (int)header.PackageType;
         }
 

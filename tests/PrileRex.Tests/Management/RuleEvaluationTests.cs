@@ -84,6 +84,8 @@ namespace PrileRex.Tests.Management
 
         [Theory]
         [InlineData("Write-Output $true", 1, true)]
+        [InlineData("$v = [version]'2.1'\nif ($v -ge [version]'2.0') { 'True' } else { 'False' }", 1, true)]
+        [InlineData("$v = [version]'2.1'\nif ($v -ge [version]'3.0') { 'True' } else { 'False' }", 1, false)]
         [InlineData("WScript.Echo True", 0, true)]
         [InlineData("WScript.Echo \"maybe\"", 0, false)]
         public void AScriptRuleIsTrueWhenItsHostPrintsTrue(string script, int kind, bool expected)

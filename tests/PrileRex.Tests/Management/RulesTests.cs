@@ -83,7 +83,7 @@ namespace PrileRex.Tests.Management
             Rules.Items[0].Selected = true;
             var edited = Answer(f =>
             {
-                Get<RadioGroup>(f, "rgPackageType").SelectedIndex = 2;
+                Get<RadioGroup>(f, "rgPackageType").SelectedIndex = 1;
                 Click(f, "sbAddEditPackage_Click");
             });
             Call(window, "lvRules_MouseDoubleClick", Rules, null);
