@@ -8,7 +8,7 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
 
     public enum CommonFileDialogResult { None, Ok, Cancel }
 
-    public class CommonOpenFileDialog
+    public class CommonOpenFileDialog : System.IDisposable
     {
         private readonly List<string> fileNames = new List<string>();
 
@@ -26,6 +26,9 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
             fileNames.Add(dialog.SelectedPath);
             return CommonFileDialogResult.Ok;
         }
+
+        /// <summary>Nothing is held between calls: each ShowDialog disposes its own dialog.</summary>
+        public void Dispose() { }
     }
 }
 

@@ -131,9 +131,8 @@ namespace PrileRex.Management.PkgCreator
                 XtraMessageBox.Show("Maximum supported volume size is 2TB", "PrileRex Management Console", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // The 100 MB minimum is only checked for MB input. GB input of 0 or a negative number
-            // is not rejected here.
-            if (cbeVolumeSizeType.SelectedIndex == 0 && size < 100)
+            // The 100 MB minimum is checked for MB input; GB input must be at least 1.
+            if ((cbeVolumeSizeType.SelectedIndex == 0 && size < 100) || size < 1)
             {
                 XtraMessageBox.Show("Volume size must be at least 100MB", "PrileRex Management Console", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -175,11 +174,17 @@ namespace PrileRex.Management.PkgCreator
                 pbcProgress.Position = 20;
                 String physicalDrive;
                 String driveLetter;
-                VirtualDisk.AttachVHDX(vhdxHandle, out physicalDrive, out driveLetter);
+                // The handle is closed after attach, or when attach fails, and before the volume is
+                // initialised and encrypted. The disk is detached later by file name, not by this handle.
+                try
+                {
+                    VirtualDisk.AttachVHDX(vhdxHandle, out physicalDrive, out driveLetter);
+                }
+                finally
+                {
+                    VirtualDisk.CloseVHDX(vhdxHandle);
+                }
                 pbcProgress.Position = 30;
-                // The handle is closed after attach and before the volume is initialised and
-                // encrypted. The disk is detached later by file name, not by this handle.
-                VirtualDisk.CloseVHDX(vhdxHandle);
                 string volumeName = VirtualDisk.InitialiseVHDX(physicalDrive, size, teVolumeLabel.Text);
                 pbcProgress.Position = 40;
                 // ConversionStatus maps the encryption progress of 0 to 100 onto the bar's 50 to
@@ -201,11 +206,12 @@ namespace PrileRex.Management.PkgCreator
             }
             catch (Exception xp)
             {
-                // On any failure the partly created .vhdx file is deleted on a best-effort basis.
-                // A failed delete is ignored so that the original error is the one the user sees.
+                // On any failure the partly created .vhdx file is detached and deleted on a best-effort
+                // basis. A failed delete is ignored so that the original error is the one the user sees.
                 XtraMessageBox.Show(xp.Message ?? "");
                 try
                 {
+                    VirtualDisk.DetachVHDX(VirtualDiskFileName + ".vhdx");
                     File.Delete(VirtualDiskFileName + ".vhdx");
                 }
                 catch { }

@@ -23,14 +23,14 @@ namespace PrileRex.Management.PkgCreator
         public List<string> userMsg { get; set; }
 
         /// <summary>
-        /// A non-null Value marks an existing test being edited. Both branches keep the caller's
-        /// object, so changes land in it directly.
+        /// A non-null Value or a version type marks an existing test being edited (version tests
+        /// store no Value). Both branches keep the caller's object, so changes land in it directly.
         /// </summary>
         public frmDeviceCheck(PrileRex.Management.SoftwarePackageUtilities.PackageConfig.Test test)
         {
             InitializeComponent();
 
-            if (test.Value != null)
+            if (test.Value != null || test.Type is PackageConfig.TestType.ClientVersion or PackageConfig.TestType.OSVersion)
             {
                 Test = test;
                 PopulateControls();

@@ -204,9 +204,8 @@ namespace PrileRex.Management.PkgCreator
                 lvRules.Items.Clear();
                 lvInstallFiles.Items.Clear();
 
-                // This check is case-sensitive, while the .pkg test below ignores case. As a
-                // result, ".PKG" is rejected here and never reaches decryption.
-                if (extension != ".pkg" && extension != ".zip")
+                // Like the .pkg test below, this check ignores case.
+                if (!extension.Equals(".pkg", StringComparison.OrdinalIgnoreCase) && !extension.Equals(".zip", StringComparison.OrdinalIgnoreCase))
                 {
                     XtraMessageBox.Show("There was a problem loading this package." + Environment.NewLine + Environment.NewLine + "Please ensure it is a valid PrileRex Management Software Package.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -443,9 +442,8 @@ namespace PrileRex.Management.PkgCreator
                     return;
                 }
 
-                // Removes every file whose RootNode contains the folder path, including files in
-                // subfolders and in any folder whose path contains this one as a substring.
-                fileproperties.RemoveAll(f => f.RootNode.Contains(tvPackageRoot.SelectedNode.FullPath));
+                // Removes every file of the folder and of its subfolders.
+                fileproperties.RemoveAll(f => f.RootNode == tvPackageRoot.SelectedNode.FullPath || f.RootNode.StartsWith(tvPackageRoot.SelectedNode.FullPath + "\\"));
                 tvPackageRoot.SelectedNode.Remove();
             }
 
@@ -458,9 +456,9 @@ namespace PrileRex.Management.PkgCreator
 
                 foreach (ListViewItem fi in lvInstallFiles.SelectedItems)
                 {
-                    // Files are matched by substring on both name and folder, and the first match
-                    // wins. If nothing matches, Remove(null) removes nothing.
-                    FileProperties toDelete = fileproperties.FirstOrDefault(f => f.FileName.Contains(fi.Text) && f.RootNode.Contains(tvPackageRoot.SelectedNode.FullPath));
+                    // The list shows the selected folder's files, so the file is matched by its name in
+                    // that folder. If nothing matches, Remove(null) removes nothing.
+                    FileProperties toDelete = fileproperties.FirstOrDefault(f => f.FileName == fi.Text && f.RootNode == tvPackageRoot.SelectedNode.FullPath);
 
                     fileproperties.Remove(toDelete);
 
@@ -634,8 +632,7 @@ namespace PrileRex.Management.PkgCreator
 
         private void lvRules_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // SelectedItems[0] throws when nothing is selected instead of returning null.
-            if (lvRules.SelectedItems[0] != null)
+            if (lvRules.SelectedItems.Count > 0)
             {
                 ShowEditRule();
             }

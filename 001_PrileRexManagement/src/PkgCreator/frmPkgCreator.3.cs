@@ -105,6 +105,7 @@ namespace PrileRex.Management.PkgCreator
                 }
 
                 Application.Exit();
+                return;
             }
 
             try
@@ -140,13 +141,15 @@ namespace PrileRex.Management.PkgCreator
             var tempFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
             using var form = new AddVirtualdisk(tempFileName);
+            // The save dialog opens only if the disk dialog is accepted, with the disk's name. Cancelling
+            // either one ends without saving.
+            if (form.ShowDialog() != DialogResult.OK)
+                return;
             sfdSavePkg.FileName = form.VirtualDiskName;
             sfdSavePkg.DefaultExt = "vd";
             sfdSavePkg.Filter = "Virtual Disk Files (*.vd)|*.vd";
 
-            // The save dialog opens only if the disk dialog is accepted. Cancelling either one
-            // ends without saving.
-            if (form.ShowDialog() == DialogResult.OK && sfdSavePkg.ShowDialog() == DialogResult.OK)
+            if (sfdSavePkg.ShowDialog() == DialogResult.OK)
             {
 
                 using (ActionDialog f = new ActionDialog(() => SaveVirtualDisk(sfdSavePkg.FileName, form, tempFileName)))
@@ -481,7 +484,7 @@ namespace PrileRex.Management.PkgCreator
                                     // Version values are written as "[version#...]". The span from
                                     // '[' to the next ']' is stored whole, and the whole token,
                                     // brackets included, goes into the editor.
-                                    if (rtbExpression.Text[i] == '[' && rtbExpression.Text.Substring(i, 9) == "[version#")
+                                    if (rtbExpression.Text[i] == '[' && rtbExpression.Text.Substring(i).StartsWith("[version#"))
                                     {
                                         for (int j = i + 9; j < rtbExpression.Text.Length; j++)
                                         {
@@ -654,9 +657,11 @@ namespace PrileRex.Management.PkgCreator
                         // as PNG bytes.
                         if (image.Size.Width != 32 || image.Size.Height != 32)
                         {
-                            image = new Bitmap(image, new Size(32, 32));
+                            using (var loaded = image)
+                                image = new Bitmap(loaded, new Size(32, 32));
                         }
 
+                        using (image)
                         using (var png = new System.IO.MemoryStream())
                         {
                             image.Save(png, System.Drawing.Imaging.ImageFormat.Png);

@@ -252,7 +252,7 @@ public partial class frmPkgCreator : RibbonForm
 
         // Setup the paths list
         var folderPaths = new List<string>();
-        var dialog = new CommonOpenFileDialog();
+        using var dialog = new CommonOpenFileDialog();
         dialog.IsFolderPicker = true;
         dialog.Multiselect = true;
 
@@ -403,26 +403,24 @@ public partial class frmPkgCreator : RibbonForm
                 {
                     e.Node.Name = e.Label;
                     // Gets all of the filepropeties whose root node lies under the selected node
-                    var q = fileproperties.Where(fp => fp.RootNode.Contains(tvPackageRoot.SelectedNode.FullPath));
+                    var q = fileproperties.Where(fp => fp.RootNode == tvPackageRoot.SelectedNode.FullPath || fp.RootNode.StartsWith(tvPackageRoot.SelectedNode.FullPath + "\\"));
 
                     foreach (var item in q)
                     {
                         // This branch handles a folder with the same text as its parent, where a
-                        // plain replace would also hit the parent segment; only the text after the
-                        // last separator is rebuilt with the new label.
+                        // plain replace would also hit the parent segment; only the folder's own
+                        // segment is rebuilt with the new label, the subfolders below it are kept.
                         if (item.RootNode.Contains(tvPackageRoot.SelectedNode.Text) &&
                             tvPackageRoot.SelectedNode.Parent.Text == tvPackageRoot.SelectedNode.Text)
                         {
-                            int lastSeparator = item.RootNode.LastIndexOf('\\');
-                            item.RootNode = item.RootNode.Remove(lastSeparator + 1).Insert(lastSeparator, "\\" + e.Label).TrimEnd('\\');
+                            int lastSeparator = tvPackageRoot.SelectedNode.FullPath.LastIndexOf('\\');
+                            item.RootNode = item.RootNode.Remove(lastSeparator + 1, tvPackageRoot.SelectedNode.Text.Length).Insert(lastSeparator + 1, e.Label);
                         }
                         else if (item.RootNode.Contains(tvPackageRoot.SelectedNode.Text))
                         {
-                            // The old name is escaped as a pattern and '$' in the new name is
-                            // doubled so it is inserted literally, not read as a group reference.
-                            // Every occurrence in RootNode is replaced, not only the folder
-                            // segment.
-                            item.RootNode = Regex.Replace(item.RootNode, Regex.Escape(tvPackageRoot.SelectedNode.Text), e.Label.Replace("$", "$$"));
+                            // Only the folder's own segment is replaced: the path up to it is
+                            // rebuilt with the new label and the rest below it is kept.
+                            item.RootNode = tvPackageRoot.SelectedNode.Parent.FullPath + "\\" + e.Label + item.RootNode.Substring(tvPackageRoot.SelectedNode.FullPath.Length);
                         }
                     }
                 }
@@ -632,17 +630,15 @@ public partial class frmPkgCreator : RibbonForm
         // IndexOf returns -1 when there is no '[', so idxStart becomes 0 and the "< 0" half never
         // fires; a word without '[' but with ']' still gets a name taken from position 0.
         int idxEnd = word.LastIndexOf(']') - 1;
-        if (idxStart < 0 || idxEnd < 1) {
+        if (idxStart < 0 || idxEnd < idxStart) {
             return null;
         }
 
-        // The second argument is a length, not an end index, but it equals the end index here only
-        // because idxStart is 1 when the word starts with '['. For "[Disk]" idxStart is 1 and
-        // idxEnd is 4, giving "Disk"; a word like "(x[Disk]" would give a shifted substring.
-        string name = word.Substring(idxStart, idxEnd);
-        // FindItemWithText matches by prefix on the item text, so "Dis" can return the item
-        // "Disk"; the Tag holds the Test attached when the rule was added.
-        var listViewItem = lvRules.FindItemWithText(name);
+        // For "[Disk]" idxStart is 1 and idxEnd is 4, giving "Disk"; "(x[Disk]" gives "Disk" too.
+        string name = word.Substring(idxStart, idxEnd - idxStart + 1);
+        // The name must be a rule's whole name; the Tag holds the Test attached when the rule was
+        // added.
+        var listViewItem = lvRules.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name);
         if (listViewItem != null) {
             return (Test)listViewItem.Tag;
         }

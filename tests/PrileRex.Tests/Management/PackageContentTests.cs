@@ -159,6 +159,44 @@ namespace PrileRex.Tests.Management
         }
 
         [Fact]
+        public void AFileOrAFolderRenamedOrRemovedTakesItsOwnFilesAndNoOthers()
+        {
+            var tree = Field<TreeView>("tvPackageRoot");
+            void AddExtra(TreeNode to)
+            {
+                tree.SelectedNode = to;
+                Answer(PickFile(Path.Combine(dir, "extra.txt")));
+                Call(window, "addFilesToolStripMenuItem_Click", Field<ToolStripMenuItem>("tsmiAddFiles"), EventArgs.Empty);
+            }
+            void Remove(Control from)
+            {
+                Call(Field<ContextMenuStrip>("cmsAddRemove"), "SetSourceControl", from);
+                Answer(Close(DialogResult.Yes));
+                Call(window, "tsmiRemove_Click", Field<ToolStripMenuItem>("tsmiRemove"), EventArgs.Empty);
+            }
+            string[] Folders() => Files.Select(f => f.RootNode).OrderBy(p => p, StringComparer.Ordinal).ToArray();
+            NewPackage();
+            Field<XtraTabControl>("xtcWizard").SelectedTabPage = Field<XtraTabPage>("xtpInstallFiles");
+            var outer = NewFolder(Root);
+            AddExtra(NewFolder(outer));
+            AddExtra(outer);
+            AddExtra(NewFolder(Root));
+
+            tree.SelectedNode = outer;
+            Field<ListView>("lvInstallFiles").Items[0].Selected = true;
+            Remove(Field<ListView>("lvInstallFiles"));
+            Assert.Equal(new[] { @"PackageRoot\New Folder2", @"PackageRoot\New Folder\New Folder1" }, Folders());
+
+            // Renamed "New": its subfolder's files follow, and "New Folder2", whose path starts alike, keeps its own.
+            Call(window, "treeView1_AfterLabelEdit", tree, new NodeLabelEditEventArgs(outer, "New"));
+            outer.Text = "New";
+            Assert.Equal(new[] { @"PackageRoot\New Folder2", @"PackageRoot\New\New Folder1" }, Folders());
+
+            Remove(tree);
+            Assert.Equal(new[] { @"PackageRoot\New Folder2" }, Folders());
+        }
+
+        [Fact]
         public void InstallTypesProposeThePackagesMsiAndExeAndPickFromItsFiles()
         {
             NewPackage();

@@ -95,19 +95,26 @@ namespace PrileRex.Tests.Management
             Assert.Empty(Rules.Items);
         }
 
-        [Fact]
-        public void EditingAnOSTypeRuleShowsTheTypeItHolds()
+        [Theory]
+        [InlineData(TestType.OSType, "64-bit", 2)]
+        [InlineData(TestType.ClientVersion, null, 0)]
+        public void EditingADeviceRuleShowsTheTypeItHolds(TestType type, string value, int index)
         {
-            AddRule(new Test { Name = "Bits", Type = TestType.OSType, Value = "64-bit" });
+            AddRule(new Test { Name = "Bits", Type = type, Value = value });
             Rules.Items[0].Selected = true;
             string shown = null;
-            Answer(f =>
+            int selected = -1;
+            var titles = Answer(f =>
             {
                 shown = Get<ComboBoxEdit>(f, "cbeDeviceProperty").Text;
+                selected = Get<RadioGroup>(f, "rgDevicePropertyType").SelectedIndex;
                 f.DialogResult = DialogResult.Cancel;
             });
             Call(window, "lvRules_MouseDoubleClick", Rules, null);
-            Assert.Equal("64-bit", shown);
+            Assert.StartsWith("Edit Test", titles.Single());
+            Assert.Equal(index, selected);
+            if (value != null)
+                Assert.Equal(value, shown);
         }
 
         [Fact]
@@ -140,6 +147,15 @@ namespace PrileRex.Tests.Management
             Click(window, "sbDtSelectorUpdate_Click");
 
             Assert.Equal("[Nope] || [Edition] == \"' '\" && [AppVer] >= [version#7.0] && [Changed] < #13/02/2024 10:00:00#", Box.Text);
+
+            // A name after an opening parenthesis is still the rule's; a version typed by hand, with the caret inside it,
+            // is left to the user.
+            Box.Text = "";
+            Type("([Edition] ");
+            Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, Suggestions.Items.Cast<string>());
+            Box.Text = "[AppVer] >= [ve";
+            Box.Select(14, 0);
+            Assert.False(Get<FlyoutPanel>(window, "fpSelectVersion").Visible);
         }
 
         [Theory]
