@@ -52,7 +52,7 @@ namespace PrileRex.TDA.ComponentModel
         try
         {
           // TryParse does not throw, but the catch also covers Convert.ToString failures.
-          return Int32.TryParse(Convert.ToString(value), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out _);
+          return Int32.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out _);
         }
         catch { }
       }
@@ -60,7 +60,7 @@ namespace PrileRex.TDA.ComponentModel
       {
         try
         {
-          return Double.TryParse(Convert.ToString(value), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out _);
+          return Double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out _);
         }
         catch { }
       }

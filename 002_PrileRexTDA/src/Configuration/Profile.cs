@@ -40,9 +40,9 @@ namespace PrileRex.TDA.Configuration
                         var schemaUpgradeMethod = typeof(ProfileSchemaVersionHandler).GetMethod($"UpgradeSchemaToVersion_{safeSchemaVersion}", BindingFlags.NonPublic | BindingFlags.Static);
                         schemaUpgradeMethod?.Invoke(null, new object[] { profile });
                     }
-                    catch { }
-                    // Set even when the step had no method or threw, so the loop always ends at
-                    // CurrentSchemaVersion.
+                    catch { break; }
+                    // Set when the step had no method or ran; a step that threw ends the walk with
+                    // the version left at the last step done, so the next call tries it again.
                     profile.SchemaVersion = safeSchemaVersion;
                 }
             }

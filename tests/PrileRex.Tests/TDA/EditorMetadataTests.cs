@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using PrileRex.TDA.ComponentModel;
 using PrileRex.TDA.Configuration.ProcessSecurity;
@@ -32,6 +33,10 @@ public class EditorMetadataTests
         Assert.Equal(StringComparison.OrdinalIgnoreCase, Assert.IsType<StringComparerTypeAttribute>(comparer).Comparison);
         Assert.True(EditorTypeAttribute.IsType(3.5, ValueTypes.Decimal));
         Assert.False(EditorTypeAttribute.IsType(3.5, ValueTypes.Integer));
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a comma as decimal separator
+        try { Assert.False(EditorTypeAttribute.IsType(3.5, ValueTypes.Integer)); }
+        finally { CultureInfo.CurrentCulture = culture; }
 
         Assert.True(typeof(Level).IsSorted(out bool ascending));
         Assert.False(ascending);

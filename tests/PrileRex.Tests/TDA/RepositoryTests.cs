@@ -58,4 +58,21 @@ public class RepositoryTests
         manager.RegisterView("desk", null);
         Assert.False(manager.HasElementReference(internalApp.Id));
     }
+
+    [Fact]
+    public void Managers_ForOneRepository_ShareViewsAndEvents_AcrossOtherRepositories()
+    {
+        var repo = new DataRepository();
+        var first = new DataRepositoryManager(repo);
+        new DataRepositoryManager(new DataRepository());
+        var second = new DataRepositoryManager(repo);
+        var log = new List<string>();
+        first.ElementChanged += (m, t, e) => log.Add("E:" + t);
+
+        var view = new DataRepositoryView();
+        second.RegisterView("desk", view);
+        Assert.Same(view, first["desk"]);
+        second.AddElement(new CustomApplication { Id = Guid.NewGuid() });
+        Assert.Equal(new[] { "E:Add" }, log);
+    }
 }

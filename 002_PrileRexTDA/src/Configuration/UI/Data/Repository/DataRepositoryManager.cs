@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using PrileRex.TDA.Configuration.UI.Data;
 
 namespace PrileRex.TDA.Configuration.UI.Data.Repository
@@ -13,7 +14,7 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
     /// </summary>
     public sealed class DataRepositoryManager
     {
-        private static InternalRepositoryManager sharedInstance = null;
+        private static readonly ConditionalWeakTable<DataRepository, InternalRepositoryManager> sharedInstances = new ConditionalWeakTable<DataRepository, InternalRepositoryManager>();
         private readonly InternalRepositoryManager activeInstance = null;
 
         public event Action<DataRepositoryManager, RepositoryChangeType, DataRepositoryElement> ElementChanged = null;
@@ -22,17 +23,9 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
 
         public DataRepositoryManager(DataRepository repository)
         {
-            // Building a handle for a different repository replaces the shared instance. Handles
-            // made earlier keep the old one, so they stop seeing later changes.
-            if (sharedInstance == null || sharedInstance?.Repository != repository)
-            {
-                sharedInstance = new InternalRepositoryManager(repository);
-                activeInstance = sharedInstance;
-            }
-            else
-            {
-                activeInstance = sharedInstance;
-            }
+            // Each repository keeps its one shared instance for as long as the repository lives, so
+            // handles made before or after handles for other repositories still share it.
+            activeInstance = sharedInstances.GetValue(repository, item => new InternalRepositoryManager(item));
 
             // Each handle subscribes to the shared instance and re-raises its events. Nothing here
             // unsubscribes, so every handle created stays attached.

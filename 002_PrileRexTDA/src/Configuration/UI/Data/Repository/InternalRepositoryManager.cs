@@ -337,27 +337,24 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
                         // Create a new entry if none exists, otherwise update the existing one.
                         if (entry == null)
                         {
-                            // AutoLaunch stores the requested event even when CanAutoLaunch is
-                            // false; only the enabled check above takes support into account.
+                            // AutoLaunch stores the requested event only when CanAutoLaunch is
+                            // true, as AutoRelaunch does with CanAutoRelaunch.
                             entry = new AutoLaunchEntry()
                             {
                                 Id = id,
-                                AutoLaunch = autoLaunch,
+                                AutoLaunch = autoLaunchEnabled ? autoLaunch : AutoLaunchEvent.None,
                                 AutoRelaunch = autoRelaunchEnabled
                             };
 
                             this.Repository.AutoLaunchItems.Add(entry);
-                            // Unlike ElementChanged, this event is invoked without a null check,
-                            // so a listener must be attached before auto-launch entries are added,
-                            // updated or removed.
-                            this.AutoLaunchChanged.Invoke(repositoryManager, RepositoryChangeType.Add, entry);
+                            this.AutoLaunchChanged?.Invoke(repositoryManager, RepositoryChangeType.Add, entry);
                         }
                         else
                         {
-                            entry.AutoLaunch = autoLaunch;
+                            entry.AutoLaunch = autoLaunchEnabled ? autoLaunch : AutoLaunchEvent.None;
                             entry.AutoRelaunch = autoRelaunchEnabled;
 
-                            this.AutoLaunchChanged.Invoke(repositoryManager, RepositoryChangeType.Update, entry);
+                            this.AutoLaunchChanged?.Invoke(repositoryManager, RepositoryChangeType.Update, entry);
                         }
                     }
                 }
@@ -377,7 +374,7 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
                     // cleared state.
                     entry.AutoLaunch = AutoLaunchEvent.None;
                     entry.AutoRelaunch = false;
-                    this.AutoLaunchChanged.Invoke(repositoryManager, RepositoryChangeType.Remove, entry);
+                    this.AutoLaunchChanged?.Invoke(repositoryManager, RepositoryChangeType.Remove, entry);
                 }
             }
         }
