@@ -2,6 +2,7 @@ using System;
 using System.Text.Json;
 using PrileRex.Authentication.AuthProviderDetails.Models.Okta;
 using PrileRex.Authentication.AuthProviderDetails.OAuthClientSide;
+using PrileRex.Authentication.AuthProviderDetails.OAuthServerSide.Okta;
 using Xunit;
 using static PrileRex.Authentication.AuthProviderDetails.Enumerations;
 using Settings = PrileRex.Authentication.AuthProviderDetails.AuthProviderDetails;
@@ -66,6 +67,11 @@ public class AuthProviderDetailsTests
 
         var keys = RoundTrip<OktaJwks>(@"{""keys"": [{""kty"": ""RSA"", ""alg"": ""RS256"", ""kid"": ""k1"", ""use"": ""sig"", ""e"": ""AQAB"", ""n"": ""x-_y""}]}");
         Assert.Equal(("k1", "AQAB", "x-_y", "sig"), (keys.Keys[0].Kid, keys.Keys[0].E, keys.Keys[0].N, keys.Keys[0].Use));
+
+        // A JSON Web Key carries "e" and "n" as unpadded base64url, both ways.
+        var app = RoundTrip<OktaServiceAppCreated>(@"{""client_id"": ""0oa1"", ""jwks"": {""keys"": [{""kty"": ""RSA"", ""e"": ""AQAB"", ""n"": ""-_8""}]}}");
+        Assert.Equal(new byte[] { 0xfb, 0xff }, app.Jwks.Keys[0].Modulus);
+        Assert.Contains(@"""n"":""-_8""", JsonSerializer.Serialize(app.Jwks));
 
         var user = RoundTrip<OktaUser>(@"{""id"": ""00u1"", ""status"": ""ACTIVE"", ""lastLogin"": null, ""created"": ""2024-01-02T03:04:05.000Z"",
  ""type"": {""id"": ""oty1""}, ""profile"": {""login"": ""ann@example.com"", ""firstName"": ""Ann"", ""lastName"": ""Lee"", ""displayName"": ""Ann Lee""},
