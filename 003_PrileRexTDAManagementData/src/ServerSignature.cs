@@ -41,6 +41,7 @@ public class ServerSignature
         // Only the fresh AES key is wrapped with RSA, because RSA with OAEP can encrypt only a
         // short input, far less than a typical serialized payload.
         var ekey = encKey.Encrypt(aeskey.Key, RSAEncryptionPadding.OaepSHA256);
+        aeskey.Dispose();
         return new ServerSignature(edata,   //encrypted data
                                    ekey,    //key encrypted with enckey
                                    null);   //no signature
@@ -75,6 +76,7 @@ public class ServerSignature
         var sig = signingKey.SignData(sdata, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
         var edata = EncryptData(sdata, out var aeskey);
         var ekey = encKey.Encrypt(aeskey.Key, RSAEncryptionPadding.OaepSHA256);
+        aeskey.Dispose();
         return new ServerSignature(edata,
                                    ekey,
                                    sig);
@@ -150,7 +152,8 @@ public class ServerSignature
 
     private static byte[] DecryptData(byte[] data, byte[] key)
     {
-        return Encryption.SymDecrypt(Encryption.AesCreate(key), data);
+        using var aes = Encryption.AesCreate(key);
+        return Encryption.SymDecrypt(aes, data);
     }
 
 }
