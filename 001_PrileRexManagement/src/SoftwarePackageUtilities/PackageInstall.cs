@@ -182,7 +182,7 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                         }
 
                     case PackageConfig.TestType.OSType:
-                        return OSDetection.Is64BitOperatingSystem ? value.Contains("64") ? true : false : false;
+                        return OSDetection.Is64BitOperatingSystem == value.Contains("64");
 
                     case PackageConfig.TestType.TestScript:
                         return ExecteScript(value, value3);
@@ -211,7 +211,8 @@ namespace PrileRex.Management.SoftwarePackageUtilities
         {
             bool res = false;
 
-            var tempFilename = Path.GetTempFileName();
+            var tempFile = Path.GetTempFileName();
+            var tempFilename = tempFile;
             try
             {
                 if (value3 == 0)
@@ -222,7 +223,7 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                 File.WriteAllLines(tempFilename, new[] { value }, Encoding.Default);
                 Logger.CLogger.Log("[3] - script created", LoggingSeverity.Error, nameof(ExecteScript));
 
-                Process p = new Process();
+                using Process p = new Process();
                 ProcessStartInfo info = new ProcessStartInfo();
 
                 if (value3 == 0)
@@ -263,6 +264,7 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                 {
                     if(!string.IsNullOrEmpty(tempFilename))
                         File.Delete(tempFilename);
+                    File.Delete(tempFile);
                 }
                 catch (Exception ex)
                 {

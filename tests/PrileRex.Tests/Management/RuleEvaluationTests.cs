@@ -93,6 +93,21 @@ namespace PrileRex.Tests.Management
             Assert.Equal(expected, Evaluate("[T] == true", new Test { Type = TestType.TestScript, Value = script, Value3 = kind }));
         }
 
+        [Fact]
+        public void AScriptRuleLeavesNoTempFileBehind()
+        {
+            try
+            {
+                Assert.True(Evaluate("[T] == true", new Test { Type = TestType.TestScript, Value = "Set-Content '{file}.script' $PSCommandPath\n'True'", Value3 = 1 }));
+                var script = File.ReadAllText(file + ".script").Trim();
+                Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(script), Path.GetFileNameWithoutExtension(script) + "*"));
+            }
+            finally
+            {
+                File.Delete(file + ".script");
+            }
+        }
+
         [Theory]
         [InlineData("[T] ==")]
         [InlineData("[Unknown] == true")]
