@@ -112,11 +112,11 @@ namespace PrileRex.Management.SoftwarePackageUtilities
         {
             // Create a temp file
             string         decryptJson = null;
-            string         tempZip     = Path.GetTempFileName();
             if (!Path.GetExtension(filePath).Equals(".pkg", StringComparison.OrdinalIgnoreCase)) return decryptJson;
+            string         tempZip     = Path.GetTempFileName();
             try
             {
-                using (var fileStream = new FileStream(filePath,FileMode.Open))
+                using (var fileStream = new FileStream(filePath,FileMode.Open, FileAccess.Read))
                 {
                     using (var reader = new BinaryReader(fileStream))
                     {
@@ -165,6 +165,7 @@ namespace PrileRex.Management.SoftwarePackageUtilities
             }
             catch (Exception)
             {
+                decryptJson = null;
                 XtraMessageBox.Show("There was a problem loading this package." + Environment.NewLine + Environment.NewLine + "Please ensure it is a valid PrileRex Management Package.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -270,7 +271,9 @@ namespace PrileRex.Management.SoftwarePackageUtilities
             }
             catch (Exception)
             {
-
+                File.Delete(zipPath);
+                File.Delete(tempFile);
+                throw;
             }
 
         }
@@ -278,10 +281,10 @@ namespace PrileRex.Management.SoftwarePackageUtilities
         public static void DecryptVD(string zipFileName)
         {
             zipFileName = Path.ChangeExtension(zipFileName, ".vd");
+            string encryptedZip = Path.GetTempFileName();
             try
             {
-                byte[] encryptedZip;
-                using (var encryptedVhdxToDiskStream = new FileStream(zipFileName, FileMode.Open))
+                using (var encryptedVhdxToDiskStream = new FileStream(zipFileName, FileMode.Open, FileAccess.Read))
                 {
                     using (var br = new BinaryReader(encryptedVhdxToDiskStream))
                     {
@@ -308,19 +311,23 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                         Encryption.SymDecryptToString(_serverAesEncryptionKey, jsonBytes);
 
                         //  now the vhdx
-                        encryptedZip = br.ReadBytes((int)(encryptedVhdxToDiskStream.Length - encryptedVhdxToDiskStream.Position));
+                        using (var zipStream = new FileStream(encryptedZip, FileMode.Create))
+                            encryptedVhdxToDiskStream.CopyTo(zipStream);
                         br.Close();
                         encryptedVhdxToDiskStream.Close();
                     }
                 }
-                var zip = Encryption.SymDecrypt(_serverAesEncryptionKey, encryptedZip);
                 zipFileName = Path.ChangeExtension(zipFileName, ".zip");
-                File.WriteAllBytes(zipFileName, zip);
+                Encryption.SymDecryptFileToFile(_serverAesEncryptionKey, encryptedZip, zipFileName);
 
             }
             catch (Exception)
             {
-
+                throw;
+            }
+            finally
+            {
+                File.Delete(encryptedZip);
             }
         }
 

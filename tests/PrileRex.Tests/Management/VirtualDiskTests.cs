@@ -100,6 +100,19 @@ namespace PrileRex.Tests.Management
             }
         }
 
+        [Fact]
+        public void SavingADiskWhoseFileCannotBeWrittenFailsAndLeavesNoTempZip()
+        {
+            var dir = TempFolder();
+            var vhdx = Path.Combine(dir, "work");
+            File.WriteAllBytes(vhdx + ".vhdx", new byte[100]);
+            var disk = new PrileRex.TDA.Management.Data.VirtualDisk { Name = Guid.NewGuid().ToString("N"), UnlockCode = "Abcdef12#xyz" };
+
+            Assert.ThrowsAny<IOException>(() => PackageControl.EncryptVD(Path.Combine(dir, "missing", "Disk1.vd"), disk, vhdx));
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), disk.Name + ".zip")));
+            Assert.True(File.Exists(vhdx + ".vhdx"));
+        }
+
         /// <summary>Types the passwords into AddVirtualdisk and presses its OK once the current dialog has closed.</summary>
         private static void Passwords(Form disk, string password, string confirm)
         {
