@@ -155,7 +155,7 @@ namespace PrileRex.Management.PkgCreator
             // 
             this.saveFileDialog1.DefaultExt = "zip";
             this.saveFileDialog1.FileName = "package";
-            this.saveFileDialog1.Filter = "*.zip|";
+            this.saveFileDialog1.Filter = "*.zip|*.zip";
             // 
             // barListItem1
             // 

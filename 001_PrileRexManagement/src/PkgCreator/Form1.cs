@@ -121,15 +121,16 @@ namespace PrileRex.Management.PkgCreator
         }
 
         /// <summary>
-        /// The handlers are detached before the early return. Setting Text here would otherwise
-        /// colour the text and rebuild the list with the caret still at its old spot.
+        /// The handlers are detached after the early return, so an Insert with nothing chosen
+        /// leaves them attached. Setting Text here would otherwise colour the text and rebuild the
+        /// list with the caret still at its old spot.
         /// </summary>
         private void sbInsertExpression_Click(object sender, EventArgs e)
         {
-            DetachEventHandlers();
-
             if (listBoxExpressions.SelectedValue == null)
                 return;
+
+            DetachEventHandlers();
 
             //wrap cursor position if selection is a string with "" containing spaces at end
             bool wrapCursor = false;
@@ -421,18 +422,18 @@ namespace PrileRex.Management.PkgCreator
 
         /// <summary>
         /// Turns a word such as "[Disk]" into the Test whose list row text is "Disk". For "[Disk]"
-        /// start is 1 and count is 5 - 1 = 4, so the substring is "Disk". With no '[' start becomes
-        /// 0, and with no ']' count becomes -2, which returns null.
+        /// start is 1 and count is 5 - 1 = 4, so the substring is "Disk"; for "([Disk]" it is 6 - 2.
+        /// With no '[' start becomes 0, and with no ']' count is negative, which returns null.
         /// </summary>
         Test GetTestFromWord(string word)
         {
             var start = word.IndexOf('[') + 1;
-            var count = word.LastIndexOf(']') - 1;
+            var count = word.LastIndexOf(']') - start;
 
             if (start < 0 || count < 1)
                 return null;
 
-            var found = lvRules.FindItemWithText(word.Substring(start, count));
+            var found = lvRules.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == word.Substring(start, count));
 
             if (found != null)
                 return (Test)found.Tag;
@@ -776,7 +777,7 @@ namespace PrileRex.Management.PkgCreator
 
         private void lvRules_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (lvRules.SelectedItems[0] != null)
+            if (lvRules.SelectedItems.Count > 0)
                 ShowEditRule();
         }
 
@@ -852,11 +853,12 @@ namespace PrileRex.Management.PkgCreator
 
                         //open any other files
                         lvResources.Items.Clear();
-                        // Every other entry is extracted to the temp folder under its plain file
-                        // name and listed by that path, so a later save reads the files from
-                        // there. Existing files of the same name are overwritten, and two entries
-                        // that share a name in different folders end up as one file.
-                        foreach (var e in zip.Entries.Where(a => a.Name.ToLower() != "package.json" && a.Name.ToLower() != "install.vbs"))
+                        // Every other file entry is extracted to the temp folder under its plain
+                        // file name and listed by that path, so a later save reads the files from
+                        // there; folder entries have an empty name and are skipped. Existing files
+                        // of the same name are overwritten, and two entries that share a name in
+                        // different folders end up as one file.
+                        foreach (var e in zip.Entries.Where(a => a.Name != "" && a.Name.ToLower() != "package.json" && a.Name.ToLower() != "install.vbs"))
                         {
                             var lvi = new ListViewItem();
                             var destinationPath = Path.Combine(path, e.Name);
@@ -882,7 +884,7 @@ namespace PrileRex.Management.PkgCreator
         {
             using var ofd = new OpenFileDialog
             {
-                Filter = "|*.pkg|*.vd",
+                Filter = "*.zip|*.zip",
                 Title = "Load Software Package"
             };
             if (ofd.ShowDialog() == DialogResult.OK)

@@ -205,6 +205,17 @@ namespace PrileRex.Tests.Management
                     new[] { "lcPkgType", "teName", "cbeInstallScriptType", "recInstallScript", "rtbExpression" }.Select(n => Get<Control>(window, n).Text));
                 Assert.Contains("file=PackageRoot\\tool.exe 0 KB", Tabs(window));
             }
+            // The older window opens it too, from its own Open button, and lists its file where it put it.
+            using (var older = new Form1())
+            {
+                older.Show();
+                FormDriver.Answer(FormDriver.FileDialog(zip));
+                FormDriver.Call(older, "buttonOpen_ItemClick", older, null);
+
+                Assert.Equal(new[] { "Old Tool", "WScript.Echo 1", "[Old] == true", Path.Combine(Path.GetTempPath(), "tool.exe") },
+                    new[] { "teName", "meScript", "rtbExpression" }.Select(n => Get<Control>(older, n).Text).Concat(Get<ListView>(older, "lvResources").Items.Cast<ListViewItem>().Select(i => i.Text)));
+            }
+            File.Delete(Path.Combine(Path.GetTempPath(), "tool.exe"));
         }
 
         [Theory]

@@ -42,12 +42,13 @@ namespace PrileRex.Tests.Management
         private void AddRule(Test test) => Rules.Items.Add((ListViewItem)Call(window, "ListViewItemFromTest", test));
 
         /// <summary>Types at the end of the expression and leaves the caret after it, as keys do.</summary>
-        private void Type(string text)
+        private void Type(string text, RichTextBox box = null)
         {
-            Box.Select(Box.TextLength, 0);
-            Box.SelectedText = text;
-            Box.Select(0, 0);
-            Box.Select(Box.TextLength, 0);
+            box ??= Box;
+            box.Select(box.TextLength, 0);
+            box.SelectedText = text;
+            box.Select(0, 0);
+            box.Select(box.TextLength, 0);
         }
 
         private void Insert(string suggestion)
@@ -140,6 +141,27 @@ namespace PrileRex.Tests.Management
             Click(window, "sbDtSelectorUpdate_Click");
 
             Assert.Equal("[Nope] || [Edition] == \"' '\" && [AppVer] >= [version#7.0] && [Changed] < #13/02/2024 10:00:00#", Box.Text);
+        }
+
+        [Fact]
+        public void TheOlderWindowKeepsSuggestingAfterInsertWithNothingChosenAndKnowsANameAfterAParenthesis()
+        {
+            using (var older = new Form1())
+            {
+                older.Show();
+                var box = Get<RichTextBox>(older, "rtbExpression");
+                var suggestions = Get<ListBoxControl>(older, "listBoxExpressions");
+                Get<ListView>(older, "lvRules").Items.Add((ListViewItem)Call(older, "ListViewItemFromTest", new Test { Name = "Edition", Type = TestType.RegistryValue, Value = key, Value2 = "Edition" }));
+
+                Type("[Edition] == 'Gold' && ", box);
+                Assert.Equal(new[] { "[Edition] " }, suggestions.Items.Cast<string>());
+                Click(older, "sbInsertExpression_Click");
+                Type("[Edition] ", box);
+                Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, suggestions.Items.Cast<string>());
+
+                Type("== 'Silver' || ([Edition] ", box);
+                Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, suggestions.Items.Cast<string>());
+            }
         }
 
         [Theory]
