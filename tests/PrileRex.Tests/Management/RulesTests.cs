@@ -42,12 +42,13 @@ namespace PrileRex.Tests.Management
         private void AddRule(Test test) => Rules.Items.Add((ListViewItem)Call(window, "ListViewItemFromTest", test));
 
         /// <summary>Types at the end of the expression and leaves the caret after it, as keys do.</summary>
-        private void Type(string text)
+        private void Type(string text, RichTextBox box = null)
         {
-            Box.Select(Box.TextLength, 0);
-            Box.SelectedText = text;
-            Box.Select(0, 0);
-            Box.Select(Box.TextLength, 0);
+            box ??= Box;
+            box.Select(box.TextLength, 0);
+            box.SelectedText = text;
+            box.Select(0, 0);
+            box.Select(box.TextLength, 0);
         }
 
         private void Insert(string suggestion)
@@ -156,6 +157,27 @@ namespace PrileRex.Tests.Management
             Box.Text = "[AppVer] >= [ve";
             Box.Select(14, 0);
             Assert.False(Get<FlyoutPanel>(window, "fpSelectVersion").Visible);
+        }
+
+        [Fact]
+        public void TheOlderWindowKeepsSuggestingAfterInsertWithNothingChosenAndKnowsANameAfterAParenthesis()
+        {
+            using (var older = new Form1())
+            {
+                older.Show();
+                var box = Get<RichTextBox>(older, "rtbExpression");
+                var suggestions = Get<ListBoxControl>(older, "listBoxExpressions");
+                Get<ListView>(older, "lvRules").Items.Add((ListViewItem)Call(older, "ListViewItemFromTest", new Test { Name = "Edition", Type = TestType.RegistryValue, Value = key, Value2 = "Edition" }));
+
+                Type("[Edition] == 'Gold' && ", box);
+                Assert.Equal(new[] { "[Edition] " }, suggestions.Items.Cast<string>());
+                Click(older, "sbInsertExpression_Click");
+                Type("[Edition] ", box);
+                Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, suggestions.Items.Cast<string>());
+
+                Type("== 'Silver' || ([Edition] ", box);
+                Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, suggestions.Items.Cast<string>());
+            }
         }
 
         [Theory]
