@@ -291,11 +291,10 @@ namespace PrileRex.Management.PkgCreator
                             {
                                 // Looks for the nearest "[version#" token left of the caret and
                                 // the ']' that closes it. The whole token, brackets included, is
-                                // placed in the selector and its span in the Tag. Substring(i, 9)
-                                // throws when fewer than nine characters remain after a '['.
+                                // placed in the selector and its span in the Tag.
                                 for (int i = rtbExpression.SelectionStart - 1; i > 0; i--)
                                 {
-                                    if (rtbExpression.Text[i] == '[' && rtbExpression.Text.Substring(i, 9) == "[version#")
+                                    if (rtbExpression.Text[i] == '[' && rtbExpression.Text.Substring(i).StartsWith("[version#"))
                                     {
                                         for (int j = i + 9; j < rtbExpression.Text.Length; j++)
                                         {

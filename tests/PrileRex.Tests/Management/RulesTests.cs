@@ -177,6 +177,11 @@ namespace PrileRex.Tests.Management
 
                 Type("== 'Silver' || ([Edition] ", box);
                 Assert.Equal(new[] { "== \"' '\"", "!= \"' '\"" }, suggestions.Items.Cast<string>());
+
+                Get<ListView>(older, "lvRules").Items.Add((ListViewItem)Call(older, "ListViewItemFromTest", new Test { Name = "AppVer", Type = TestType.RegistryValueVersion, Value = key, Value2 = "Version" }));
+                box.Text = "[AppVer] >= [ve";
+                box.Select(14, 0);
+                Assert.False(Get<FlyoutPanel>(older, "flyoutExpVersionSelector").Visible);
             }
         }
 
