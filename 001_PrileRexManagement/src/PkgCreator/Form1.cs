@@ -432,7 +432,8 @@ namespace PrileRex.Management.PkgCreator
             if (start < 0 || count < 1)
                 return null;
 
-            var found = lvRules.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == word.Substring(start, count));
+            var name = word.Substring(start, count);
+            var found = lvRules.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name);
 
             if (found != null)
                 return (Test)found.Tag;

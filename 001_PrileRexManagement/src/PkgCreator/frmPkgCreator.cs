@@ -407,21 +407,10 @@ public partial class frmPkgCreator : RibbonForm
 
                     foreach (var item in q)
                     {
-                        // This branch handles a folder with the same text as its parent, where a
-                        // plain replace would also hit the parent segment; only the folder's own
-                        // segment is rebuilt with the new label, the subfolders below it are kept.
-                        if (item.RootNode.Contains(tvPackageRoot.SelectedNode.Text) &&
-                            tvPackageRoot.SelectedNode.Parent.Text == tvPackageRoot.SelectedNode.Text)
-                        {
-                            int lastSeparator = tvPackageRoot.SelectedNode.FullPath.LastIndexOf('\\');
-                            item.RootNode = item.RootNode.Remove(lastSeparator + 1, tvPackageRoot.SelectedNode.Text.Length).Insert(lastSeparator + 1, e.Label);
-                        }
-                        else if (item.RootNode.Contains(tvPackageRoot.SelectedNode.Text))
-                        {
-                            // Only the folder's own segment is replaced: the path up to it is
-                            // rebuilt with the new label and the rest below it is kept.
-                            item.RootNode = tvPackageRoot.SelectedNode.Parent.FullPath + "\\" + e.Label + item.RootNode.Substring(tvPackageRoot.SelectedNode.FullPath.Length);
-                        }
+                        // Only the folder's own segment is replaced, also where a parent or a
+                        // subfolder has the same text: the path up to it is rebuilt with the new
+                        // label and the rest below it is kept.
+                        item.RootNode = tvPackageRoot.SelectedNode.Parent.FullPath + "\\" + e.Label + item.RootNode.Substring(tvPackageRoot.SelectedNode.FullPath.Length);
                     }
                 }
             }

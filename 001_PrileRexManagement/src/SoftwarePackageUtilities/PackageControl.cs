@@ -321,10 +321,6 @@ namespace PrileRex.Management.SoftwarePackageUtilities
                 Encryption.SymDecryptFileToFile(_serverAesEncryptionKey, encryptedZip, zipFileName);
 
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 File.Delete(encryptedZip);
