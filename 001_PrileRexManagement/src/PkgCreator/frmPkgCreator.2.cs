@@ -232,7 +232,7 @@ namespace PrileRex.Management.PkgCreator
                 else
                 {
                     // A check error that mentions "secure" causes the tool to restart elevated;
-                    // any other error is silently ignored.
+                    // CheckPackage has already shown any other error.
                     if (error.ToLower().Contains("secure"))
                     {
                         RunasAdmin();

@@ -12,7 +12,7 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
     /// A handle on a repository manager shared by every handle. All handles for the same repository
     /// use one internal instance.
     /// </summary>
-    public sealed class DataRepositoryManager
+    public sealed class DataRepositoryManager : IDisposable
     {
         private static readonly ConditionalWeakTable<DataRepository, InternalRepositoryManager> sharedInstances = new ConditionalWeakTable<DataRepository, InternalRepositoryManager>();
         private readonly InternalRepositoryManager activeInstance = null;
@@ -27,8 +27,8 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
             // handles made before or after handles for other repositories still share it.
             activeInstance = sharedInstances.GetValue(repository, item => new InternalRepositoryManager(item));
 
-            // Each handle subscribes to the shared instance and re-raises its events. Nothing here
-            // unsubscribes, so every handle created stays attached.
+            // Each handle subscribes to the shared instance and re-raises its events until it is
+            // disposed.
             activeInstance.ElementChanged += OnElementChanged;
             activeInstance.AutoLaunchChanged += OnAutoLaunchChanged;
         }
@@ -104,6 +104,15 @@ namespace PrileRex.TDA.Configuration.UI.Data.Repository
         public void SetAutoLaunch(Guid id, AutoLaunchEvent autoLanuch, bool autoRelanuch) => activeInstance.SetAutoLaunch(this, id, autoLanuch, autoRelanuch);
 
         public void RemoveAutoLaunch(Guid id) => activeInstance.RemoveAutoLaunch(this, id);
+
+        /// <summary>
+        /// Detaches the handle from the shared instance, so it no longer re-raises its events.
+        /// </summary>
+        public void Dispose()
+        {
+            activeInstance.ElementChanged -= OnElementChanged;
+            activeInstance.AutoLaunchChanged -= OnAutoLaunchChanged;
+        }
 
         #endregion Methods
 
