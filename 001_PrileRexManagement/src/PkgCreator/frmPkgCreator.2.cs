@@ -443,7 +443,7 @@ namespace PrileRex.Management.PkgCreator
                 }
 
                 // Removes every file of the folder and of its subfolders.
-                fileproperties.RemoveAll(f => f.RootNode == tvPackageRoot.SelectedNode.FullPath || f.RootNode.StartsWith(tvPackageRoot.SelectedNode.FullPath + "\\"));
+                fileproperties.RemoveAll(f => IsInFolder(f, tvPackageRoot.SelectedNode.FullPath));
                 tvPackageRoot.SelectedNode.Remove();
             }
 

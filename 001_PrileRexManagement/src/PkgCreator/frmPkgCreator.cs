@@ -403,7 +403,7 @@ public partial class frmPkgCreator : RibbonForm
                 {
                     e.Node.Name = e.Label;
                     // Gets all of the filepropeties whose root node lies under the selected node
-                    var q = fileproperties.Where(fp => fp.RootNode == tvPackageRoot.SelectedNode.FullPath || fp.RootNode.StartsWith(tvPackageRoot.SelectedNode.FullPath + "\\"));
+                    var q = fileproperties.Where(fp => IsInFolder(fp, tvPackageRoot.SelectedNode.FullPath));
 
                     foreach (var item in q)
                     {
@@ -416,6 +416,13 @@ public partial class frmPkgCreator : RibbonForm
             }
         }
     }
+
+    /// <summary>
+    /// True for a file of the folder or of one of its subfolders, not of a folder whose path only
+    /// starts alike.
+    /// </summary>
+    private static bool IsInFolder(FileProperties file, string folderPath) =>
+        file.RootNode == folderPath || file.RootNode.StartsWith(folderPath + "\\");
 
     private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
     {
